@@ -46,7 +46,10 @@ namespace UDKDevKitVSXCore.Classes
                     // waits if none is running.
                     pipeClient.Connect();
                     Dbg("Connected to pipe.");
-                    Dbg(String.Format("There are currently {0} pipe server instances open.", pipeClient.NumberOfServerInstances));
+                    if (Settings.DBG_ON)
+                    {
+                        Dbg(String.Format("There are currently {0} pipe server instances open.", pipeClient.NumberOfServerInstances));
+                    }
                 }
 
                 return pipeClient;
