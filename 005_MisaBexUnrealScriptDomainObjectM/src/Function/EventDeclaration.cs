@@ -22,7 +22,7 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Function
         {
             // The name is kept here, not in the base, which only receives parameters, type, body
             // and specifiers.
-            Identifier = identifier;
+            Identifier = AddChild(identifier);
         }
 
         public Identifier Identifier

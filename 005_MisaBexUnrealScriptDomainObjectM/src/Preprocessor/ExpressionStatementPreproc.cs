@@ -12,7 +12,7 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Preprocessor
     {
 		public ExpressionStatementPreproc(Expression expression, ILexLocationEx currentLocationSpan) : base(currentLocationSpan)
 		{
-			Expression = expression;
+			Expression = AddChild(expression);
 		}
 
 		/// <summary>

@@ -8,7 +8,7 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Statements
     /// <summary>
     /// Case statement
     /// </summary>
-    [DebuggerDisplay("case {Label.Name}:...")]
+    [DebuggerDisplay("case {CaseExpression}:...")]
     public class CaseStatement : CodeStatement
     {
         private Expression _caseExpression;
@@ -20,7 +20,7 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Statements
         public CaseStatement(Expression caseExpression, ILexLocationEx currentLocationSpan)
             : base(currentLocationSpan)
         {
-            CaseExpression = caseExpression;
+            CaseExpression = AddChild(caseExpression);
         }
 
         public Expression CaseExpression

@@ -22,8 +22,8 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Statements
         public ConstDeclarationStatement(Identifier identifier, Expression valueExpression, ILexLocationEx currentLocationSpan)
             : base(currentLocationSpan)
         {
-            Identifier = identifier;
-            ValueExpression = valueExpression;
+            Identifier = AddChild(identifier);
+            ValueExpression = AddChild(valueExpression);
         }
 
         public Identifier Identifier

@@ -21,8 +21,8 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Statements
         public DoUntilStatement(Expression condition, CodeStatements codeBlock, ILexLocationEx currentLocationSpan)
             : base(currentLocationSpan)
         {
-            Condition = condition;
-            CodeBlock = codeBlock;
+            Condition = AddChild(condition);
+            CodeBlock = AddChild(codeBlock);
         }
 
         public CodeStatements CodeBlock

@@ -17,7 +17,7 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Statements
         public EnumDeclarationStatement(EnumType type, ILexLocationEx currentLocationSpan)
             : base(currentLocationSpan)
         {
-            Enum = type;
+            Enum = AddChild(type);
         }
 
         public EnumType Enum

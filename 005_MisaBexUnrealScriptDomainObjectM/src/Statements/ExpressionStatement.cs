@@ -8,7 +8,7 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Statements
     /// <summary>
     /// Any expression followed by a semicolon
     /// </summary>
-    [DebuggerDisplay("Statement: {CurrentLocationSpan.Text")]
+    [DebuggerDisplay("Statement: {CurrentLocationSpan.Text}")]
     public class ExpressionStatement : CodeStatement
     {
         private Expression _expression;
@@ -20,7 +20,7 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Statements
         public ExpressionStatement(Expression expression, ILexLocationEx currentLocationSpan)
             : base(currentLocationSpan)
         {
-            Expression = expression;
+            Expression = AddChild(expression);
         }
 
         public Expression Expression

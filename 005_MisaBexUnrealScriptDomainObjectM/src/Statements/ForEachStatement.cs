@@ -21,8 +21,8 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Statements
         public ForEachStatement(Expression iterator, CodeStatements codeBlock, ILexLocationEx currentLocationSpan)
             : base(currentLocationSpan)
         {
-            Iterator = iterator;
-            CodeBlock = codeBlock;
+            Iterator = AddChild(iterator);
+            CodeBlock = AddChild(codeBlock);
         }
 
         public CodeStatements CodeBlock

@@ -24,10 +24,10 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Statements
                             ILexLocationEx currentLocationSpan)
             : base(currentLocationSpan)
         {
-            Assignment = assignment;
-            Condition = condition;
-            Incremental = incremental;
-            CodeBlock = codeBlock;
+            Assignment = AddChild(assignment);
+            Condition = AddChild(condition);
+            Incremental = AddChild(incremental);
+            CodeBlock = AddChild(codeBlock);
         }
 
         public AssignmentExpression Assignment

@@ -1,0 +1,62 @@
+namespace MisaBex.UnrealScriptDomainObjectModel.Enums
+{
+    /// <summary>
+    /// Specifiers of a variable declaration. The Block values are the bracketed forms, e.g.
+    /// private{private}. CONFIG and INIT are other spellings of Config and Init.
+    /// </summary>
+    public enum VariableSpecifierTypes
+    {
+        Const,
+        Config,
+        GlobalConfig,
+        Localized,
+        Private,
+        Protected,
+        Public,
+        PrivateWrite,
+        ProtectedWrite,
+        RepNotify,
+        Deprecated,
+        Instanced,
+        DataBinding,
+        DuplicateTransient,
+        NoImport,
+        Native,
+        NoExport,
+        NonTransactional,
+        Pointer,
+        Init,
+        RepRetry,
+        AllowAbstract,
+        Transient,
+        EditConst,
+        EditFixedSize,
+        EditInline,
+        EditInlineUse,
+        NoClear,
+        Export,
+        EditHide,
+        EditTextBox,
+        Input,
+        Interp,
+        NotForConsole,
+        NativeBlock,
+        PrivateBlock,
+        ProtectedBlock,
+        PublicBlock,
+        PrivateWriteBlock,
+        ProtectedWriteBlock,
+        ConfigBlock,
+        GlobalConfigBlock,
+        LocalizedBlock,
+        SerializeText,
+        CrossLevelPassive,
+        CrossLevelActive,
+        Archetype,
+        Travel,
+        EditConstArray,
+        EditorOnly,
+        CONFIG = Config,
+        INIT = Init
+    }
+}
