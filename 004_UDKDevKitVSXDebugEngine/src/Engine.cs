@@ -382,9 +382,10 @@ namespace UDKDevKitVSXDebugEngine
 		{
 			Trace.WriteLine( "Engine: Detach" );
 
-			// Only the bound breakpoints are cleared; the game is not told anything when
-			// detaching.
+			// The bound breakpoints are cleared and the game's debugger is detached, which drops
+			// the game's breakpoints too.
 			breakpointManager.ClearBoundBreakpoints();
+			VSCommandSender.StopDebugging();
 
 			return Constants.S_OK;
 		}

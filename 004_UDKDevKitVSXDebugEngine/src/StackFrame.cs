@@ -416,6 +416,21 @@ namespace UDKDevKitVSXDebugEngine
         }
 
         /// <summary>
+        /// Gets a property that describes the stack frame as a whole; script frames have none.
+        /// </summary>
+        /// <param name="property">
+        /// Always a null reference.
+        /// </param>
+        /// <returns>
+        /// <see cref="Constants.E_NOTIMPL"/>.
+        /// </returns>
+        int IDebugStackFrame2.GetDebugProperty(out IDebugProperty2 property)
+        {
+            property = null;
+            return Constants.E_NOTIMPL;
+        }
+
+        /// <summary>
         /// Retrieves a code context that describes the specific source 
         /// and instruction location in the stack frame.
         /// </summary>
