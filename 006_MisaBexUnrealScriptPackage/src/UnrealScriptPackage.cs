@@ -68,6 +68,11 @@ namespace MisaBex.UnrealScriptPackage
 
 	[ProvideObject(typeof(DebugPropertyPage))]
 
+	// The debug engine that F5 starts beside the game (UnrealScriptProjectConfig.DebugLaunch).
+	[ProvideObject(typeof(UDKDevKitVSXDebugEngine.Engine))]
+	[ProvideObject(typeof(UDKDevKitVSXDebugEngine.ProgramProvider))]
+	[UDKDevKitVSXDebugEngine.ProvideDebugEngine]
+
 	[ProvideProjectFactory(typeof(UnrealScriptProjectFactory),
 	"UDK Script Project", //Name
 	"UDK Script Project Files (*.udkproj);*.udkproj", //Название в диалоге

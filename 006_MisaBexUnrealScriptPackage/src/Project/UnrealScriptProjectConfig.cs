@@ -1,9 +1,11 @@
 using Microsoft.VisualStudio;
 using Microsoft.VisualStudio.Project;
+using Microsoft.VisualStudio.Shell;
 using Microsoft.VisualStudio.Shell.Interop;
 using Microsoft.VisualStudio.TextManager.Interop;
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Forms;
@@ -24,8 +26,10 @@ namespace MisaBex.UnrealScriptPackage.Project
 		}
 
 		/// <summary>
-		/// Starts the game without attaching a debugger and returns as soon as the process starts.
-		/// A start failure is turned into an HRESULT instead of being thrown.
+		/// Starts the game and returns as soon as the process starts. With debugging (any
+		/// grfLaunch but DBGLAUNCH_NoDebug, as for the game's -autodebug) the debugger also starts
+		/// the debug engine, which joins the game over its pipes. A start failure is turned into an
+		/// HRESULT instead of being thrown.
 		/// </summary>
 		public override int DebugLaunch(uint grfLaunch)
 		{
@@ -34,6 +38,17 @@ namespace MisaBex.UnrealScriptPackage.Project
 			{
 				var startProgramHelper = new Project.Helpers.StartProgramProcessHelper(grfLaunch, this.project);
 				startProgramHelper.Start();
+				if (grfLaunch != 4)
+				{
+					var target = new VsDebugTargetInfo();
+					target.cbSize = (uint)Marshal.SizeOf(target);
+					target.dlo = DEBUG_LAUNCH_OPERATION.DLO_Custom;
+					target.clsidCustom = new Guid(UDKDevKitVSXDebugEngine.Engine.EngineGuidId);
+					target.bstrExe = Path.Combine(MisaBex.UnrealScriptPackage.Environment.Udk.GetExeFolder(), "udk.exe");
+					target.bstrCurDir = MisaBex.UnrealScriptPackage.Environment.Udk.GetSourceFolder();
+					target.grfLaunch = grfLaunch;
+					VsShellUtilities.LaunchDebugger(this.project.Site, target);
+				}
 			}
 			catch (Exception e)
 			{
