@@ -1,6 +1,5 @@
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using MisaBex.UnrealScriptDomainObjectModel.Base;
-using MisaBex.UnrealScriptDomainObjectModel.Definitions;
 using System.Text;
 using QUT.Gppg;
 using System.IO;

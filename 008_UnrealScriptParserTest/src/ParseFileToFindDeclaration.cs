@@ -1,6 +1,5 @@
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using MisaBex.UnrealScriptDomainObjectModel.Base;
-using MisaBex.UnrealScriptDomainObjectModel.Definitions;
 using QUT.Gppg;
 using MisaBex.UnrealScriptParser.Visitors;
 using MisaBex.UnrealScriptParser;

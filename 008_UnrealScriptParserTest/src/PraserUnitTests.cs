@@ -10,7 +10,6 @@ using MisaBex.UnrealScriptDomainObjectModel.Literals;
 using MisaBex.UnrealScriptDomainObjectModel;
 using MisaBex.UnrealScriptDomainObjectModel.Code;
 using MisaBex.UnrealScriptDomainObjectModel.Enums;
-using MisaBex.UnrealScriptDomainObjectModel.Template;
 using MisaBex.UnrealScriptDomainObjectModel.Function;
 using MisaBex.UnrealScriptDomainObjectModel.Base;
 using MisaBex.UnrealScriptDomainObjectModel.Types;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using MisaBex.UnrealScriptDomainObjectModel;
 using MisaBex.UnrealScriptDomainObjectModel.Base;
-using MisaBex.UnrealScriptDomainObjectModel.E_Enums;
 
 using QUT.Gppg;
 
