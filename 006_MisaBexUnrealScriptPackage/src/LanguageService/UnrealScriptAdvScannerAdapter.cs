@@ -33,6 +33,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
 		private IEnumerator<BaseElement> elementsByLine;
 		private Microsoft.VisualStudio.Package.LanguageService language;
 		private int line;
+		private int lineLength;
 		private Source source;
 		private IIndexedTokensAndElementsInterface tokens;
 		private IEnumerator<ILexLocationEx> tokensByLine;
@@ -388,11 +389,26 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
 						case (Tokens)UnrealScriptParserTokens.RNG_LITERAL:
 						case (Tokens)UnrealScriptParserTokens.NONE_LITERAL:
 						case (Tokens)UnrealScriptParserTokens.BITFIELD_CONST:
-						// Tokens not listed in any case keep the Text colour and Unknown type set
-						// at the top.
 						case (Tokens) UnrealScriptParserTokens.NOT:
 							tokenInfo.Type = TokenType.Keyword;
 							tokenInfo.Color = TokenColor.Keyword;
+							break;
+						// The parser's other words are keywords too, and its operators and the
+						// other single characters delimiters. Any other code keeps the Text colour
+						// and Unknown type set at the top.
+						default:
+							if (Scanners.SimpleColor.Scanner.IsKeyword(token))
+							{
+								tokenInfo.Type = TokenType.Keyword;
+								tokenInfo.Color = TokenColor.Keyword;
+							}
+							else if (token > ' ' && token < (int)Tokens.error ||
+							         token >= (int)Tokens.COMMA && token <= (int)Tokens.EXPONENTIATION ||
+							         token >= (int)Tokens.INCREMENT && token <= (int)Tokens.APPROXIMATE)
+							{
+								tokenInfo.Type = TokenType.Delimiter;
+								tokenInfo.Color = DelimiterColor;
+							}
 							break;
 					}
 					break;
@@ -521,7 +537,11 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
 			// basic scanner's result stands.
 			if (CheckIfLineCanUseLastParsingToBeColored() && tokensByLine != null && tokensByLine.MoveNext())
 			{
-				ProcessLex(tokenInfo, tokensByLine.Current);
+				// A token over several lines (a block comment) gives this line the part of it that
+				// lies on this line.
+				ILexLocationEx cur = tokensByLine.Current;
+				ProcessLex(tokenInfo, cur.StartLine == line + 1 ? cur.StartColumn : 0,
+				           cur.EndLine == line + 1 ? cur.EndColumn - 1 : lineLength - 1, cur.Token);
 				retValue = true;
 			}
 			return retValue;
@@ -566,6 +586,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
 
 		public void SetSource(string source, int offset)
 		{
+			lineLength = source.Length;
 			if (baseScanner != null)
 			{
 				baseScanner.SetSource(source, offset);
