@@ -78,7 +78,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
                 // Hover text is produced only for identifier tokens; keywords, literals and
                 // operators get no tip.
                 var ti = source.GetTokenInfo(line, col);
-                if (ti.Token == (int) Tokens.IDENTIFIER)
+                if (ti.Token == (int) UnrealScriptParserTokens.IDENTIFIER)
                 {
                     var element = CodeNavigator.ResolveForNavigation(CodeNavigator.FindElement(source, line, col));
                     if (element != null)

@@ -1,5 +1,4 @@
 using System;
-using MisaBex.UnrealScriptPackage.LanguageService.Scanners.Advanced;
 using MisaBex.UnrealScriptPackage.LanguageService.CodeDom;
 using Microsoft.VisualStudio.Package;
 using Microsoft.VisualStudio.TextManager.Interop;
@@ -98,6 +97,20 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
             
             // The returned state carries multi-line constructs into the next line.
             return state;
+        }
+
+        /// <summary>
+        /// The tokens of one line, as the formatter, smart indent and token searches read them. The
+        /// scanner is set to the line first, as ColorizeLine does, so the last parse's tokens and
+        /// elements come from this line.
+        /// </summary>
+        public override TokenInfo[] GetLineInfo(IVsTextLines buffer, int line, IVsTextColorState colorState)
+        {
+            if (scanner != null)
+            {
+                scanner.SetCurrentLine(line);
+            }
+            return base.GetLineInfo(buffer, line, colorState);
         }
     }
 }

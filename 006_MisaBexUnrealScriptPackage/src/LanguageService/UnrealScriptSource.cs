@@ -24,10 +24,12 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
     /// </summary>
     public class UnrealScriptSource : Source, IIndexedTokensAndElementsInterface
     {
-        private const int PrivateAttrToken = 132;
-        private const int CaseToken = 133;
-        private const int DefaultPropertiesToken = 320;
-        private const int DefaultToken = 321;
+        // The formatter's tokens: the leading whitespace it replaces, a comment line it leaves
+        // as it is, and Begin Object and End Object, which open and close a level as braces do.
+        private const int PrivateAttrToken = (int)UnrealScriptParserTokens.WHITESPACE;
+        private const int CaseToken = (int)UnrealScriptParserTokens.COMMENT;
+        private const int DefaultPropertiesToken = (int)UnrealScriptParserTokens.BEGIN_OBJECT;
+        private const int DefaultToken = (int)UnrealScriptParserTokens.END_OBJECT;
 
         /// <summary>
         /// Serialises ParsingToCheck, so a Check request and the first parse cannot run FullParser
@@ -292,7 +294,8 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
 
         public IEnumerable<BaseElement> GetElements(int line)
         {
-            if (line < 0 && line >= GetLineCount())
+            // Lines are one-based here, as the parse counts them.
+            if (line < 1 || line > GetLineCount())
             {
                 throw new ArgumentException("line");
             }
@@ -461,7 +464,8 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
 
         public IEnumerable<ILexLocationEx> GetTokens(int line)
         {
-            if (line < 0 && line >= GetLineCount())
+            // Lines are one-based here, as the parse counts them.
+            if (line < 1 || line > GetLineCount())
             {
                 throw new ArgumentException("line");
             }
@@ -486,18 +490,18 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
                     this.parsingInvalidSpan.iStartLine = tmp.iStartLine;
                     this.parsingInvalidSpan.iStartIndex = tmp.iStartIndex;
                 }
-                else if (this.parsingInvalidSpan.iStartIndex == -1 ||
-                         this.parsingInvalidSpan.iStartLine > tmp.iStartIndex)
+                else if (this.parsingInvalidSpan.iStartLine == tmp.iStartLine &&
+                         this.parsingInvalidSpan.iStartIndex > tmp.iStartIndex)
                 {
                     this.parsingInvalidSpan.iStartIndex = tmp.iStartIndex;
                 }
 
-                if (this.parsingInvalidSpan.iEndLine == -1 || this.parsingInvalidSpan.iStartLine > tmp.iNewEndLine)
+                if (this.parsingInvalidSpan.iEndLine == -1 || this.parsingInvalidSpan.iEndLine < tmp.iNewEndLine)
                 {
                     this.parsingInvalidSpan.iEndLine = tmp.iNewEndLine;
                     this.parsingInvalidSpan.iEndIndex = tmp.iNewEndIndex;
                 }
-                else if (this.parsingInvalidSpan.iEndIndex == -1 || this.parsingInvalidSpan.iStartLine > tmp.iNewEndIndex)
+                else if (this.parsingInvalidSpan.iEndLine == tmp.iNewEndLine && this.parsingInvalidSpan.iEndIndex < tmp.iNewEndIndex)
                 {
                     this.parsingInvalidSpan.iEndIndex = tmp.iNewEndIndex;
                 }

@@ -279,11 +279,11 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
             int i = 0;
 
             // Finds the first non-whitespace token of the previous line; its start position marks
-            // where the indentation ends. A line that opens with '{' or an arrow token makes the
-            // new line indent one more level.
+            // where the indentation ends. A line that opens with '{' or Begin Object makes the new
+            // line indent one more level.
             while (i < lastLine.Length)
             {
-                if (lastLine[i].Token == (int)Tokens.WHITESPACE)
+                if (lastLine[i].Token == (int)UnrealScriptParserTokens.WHITESPACE)
                 {
                     lastTokenPos = lastLine[i].EndIndex + 1;
                 }
@@ -291,7 +291,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
                 {
                     lastTokenPos = lastLine[i].StartIndex;
 
-                    if (lastLine[i].Token == '{' || lastLine[i].Token == (int)Tokens.ARROW)
+                    if (lastLine[i].Token == '{' || lastLine[i].Token == (int)UnrealScriptParserTokens.BEGIN_OBJECT)
                         indent = true;
 
                     break;
@@ -305,7 +305,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
             // level.
             while (i >= 0)
             {
-                if (lastLine[i].Token == (int)Tokens.WHITESPACE)
+                if (lastLine[i].Token == (int)UnrealScriptParserTokens.WHITESPACE)
                 {
                 }
                 else
