@@ -1,5 +1,4 @@
 using QUT.Gppg;
-using QUT.GplexGUI;
 
 
 using MisaBex.UnrealScriptDomainObjectModel;

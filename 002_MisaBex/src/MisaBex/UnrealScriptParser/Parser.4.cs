@@ -7,7 +7,6 @@ namespace MisaBex.UnrealScriptParser
 {
     public partial class Parser : ShiftReduceParser<BaseElement, LexLocationEx>
     {
-        static Dictionary<int, string> aliasses;
         /// <summary>
         /// Token names for error messages: an alias registered for the terminal wins, then the
         /// Tokens enum name, and last the terminal read as a single character.
@@ -39,10 +38,6 @@ namespace MisaBex.UnrealScriptParser
         /// Storage for the generated MatchedBraces
         /// </summary>
         public IDictionary<ILexLocationEx, ILexLocationEx> matchedBraces = new SortedDictionary<ILexLocationEx, ILexLocationEx>();
-
-        private BaseElement root;
-        private Scanner Scanner;
-        private bool dq;
 
         public Parser(Scanner scanner) : base(scanner)
         {

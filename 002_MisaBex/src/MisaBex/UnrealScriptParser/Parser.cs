@@ -11,9 +11,6 @@ namespace MisaBex.UnrealScriptParser
     /// parse.
     /// </summary>
     private static Dictionary<int, string> aliasses;
-    private static Rule[] rules;
-                private static State[] states;
-                private static string[] nonTerms;
 
     /// <summary>
     /// Holds the tree built by the parse for callers.
