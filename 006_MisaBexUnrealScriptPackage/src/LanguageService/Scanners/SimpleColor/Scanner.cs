@@ -5,8 +5,8 @@
 //  See accompanying file GPLEXcopyright.rtf.
 //
 //  GPLEX Version:  1.2.3
-//  DateTime: 12/13/2026 12:32:05
-//  GPLEX input file <Scanner.lex - 12/13/2026 12:31:59>
+//  DateTime: 12/13/2026 12:35:37
+//  GPLEX input file <Scanner.lex - 12/13/2026 12:35:21>
 //  GPLEX frame file <embedded resource>
 //
 //  Option settings: unicode, parser, noFiles, minimize
@@ -123,13 +123,14 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.Scanners.SimpleColor
         
         enum Result {accept, noMatch, contextFound};
 
-        const int maxAccept = 78;
-        const int initial = 79;
+        const int maxAccept = 89;
+        const int initial = 90;
         const int eofNum = 0;
         const int goStart = -1;
         const int INITIAL = 0;
         const int comment = 1;
         const int IN_STRING = 2;
+        const int INCLUDE = 3;
 
 #region user code
 /*
@@ -170,29 +171,29 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.Scanners.SimpleColor
         }
     };
 
-    static int[] startState = new int[] {79, 101, 102, 0};
+    static int[] startState = new int[] {90, 115, 116, 117, 0};
 
 #region CompressedCharacterMap
     //
-    // There are 42 equivalence classes
+    // There are 48 equivalence classes
     // There are 4 character sequence regions
     // There are 2 tables, 174 entries
     // There are 2 runs, 0 singletons
     // Decision tree depth is 2
     //
     static sbyte[] mapC0 = new sbyte[128] {
-/*     '\0' */ 7, 7, 7, 7, 7, 7, 7, 7, 7, 2, 1, 2, 2, 2, 7, 7, 
-/*   '\x10' */ 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 
-/*   '\x20' */ 2, 33, 6, 31, 7, 7, 37, 8, 7, 7, 4, 15, 7, 16, 13, 3, 
-/*      '0' */ 10, 9, 9, 9, 9, 9, 9, 9, 9, 9, 7, 7, 34, 32, 35, 7, 
-/*      '@' */ 7, 12, 18, 24, 26, 14, 17, 19, 27, 20, 23, 27, 29, 27, 21, 22, 
-/*      'P' */ 27, 27, 27, 41, 25, 30, 27, 27, 11, 27, 27, 7, 5, 7, 39, 27, 
-/*      '`' */ 28, 12, 18, 24, 26, 14, 17, 19, 27, 20, 23, 41, 29, 27, 21, 22, 
-/*      'p' */ 27, 27, 27, 27, 25, 30, 27, 27, 11, 27, 27, 7, 38, 7, 36, 7 };
+/*     '\0' */ 47, 47, 47, 47, 47, 47, 47, 47, 47, 2, 1, 46, 46, 46, 47, 47, 
+/*   '\x10' */ 47, 47, 47, 47, 47, 47, 47, 47, 47, 47, 47, 47, 47, 47, 47, 47, 
+/*   '\x20' */ 2, 36, 6, 34, 47, 47, 40, 8, 45, 18, 4, 15, 47, 16, 13, 3, 
+/*      '0' */ 10, 9, 9, 9, 9, 9, 9, 9, 9, 9, 47, 47, 37, 35, 38, 47, 
+/*      '@' */ 47, 12, 19, 25, 27, 14, 17, 20, 28, 21, 24, 28, 30, 28, 22, 23, 
+/*      'P' */ 28, 28, 28, 44, 26, 31, 28, 28, 11, 28, 28, 47, 5, 47, 42, 7, 
+/*      '`' */ 29, 12, 19, 25, 27, 14, 17, 20, 28, 21, 24, 44, 30, 28, 22, 23, 
+/*      'p' */ 28, 28, 28, 28, 26, 31, 28, 28, 11, 28, 28, 32, 41, 33, 39, 47 };
     static sbyte[] mapC2 = new sbyte[46] {
-/* '\u01C5' */ 0, 40, 40, 0, 40, 40, 0, 40, 40, 40, 40, 40, 40, 40, 40, 40, 
-/* '\u01D5' */ 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 
-/* '\u01E5' */ 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 40, 0 };
+/* '\u01C5' */ 0, 43, 43, 0, 43, 43, 0, 43, 43, 43, 43, 43, 43, 43, 43, 43, 
+/* '\u01D5' */ 43, 43, 43, 43, 43, 43, 43, 43, 43, 43, 43, 43, 43, 43, 43, 43, 
+/* '\u01E5' */ 43, 43, 43, 43, 43, 43, 43, 43, 43, 43, 43, 43, 43, 0 };
 
     static sbyte MapC(int code)
     { // '\0' <= code <= '\U0010FFFF'
@@ -200,174 +201,205 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.Scanners.SimpleColor
         if (code < 128) // '\0' <= code <= '\x7F'
           return mapC0[code - 0];
         else // '\x80' <= code <= '\u01C4'
-          return (sbyte)40;
+          return (sbyte)43;
       else // '\u01C5' <= code <= '\U0010FFFF'
         if (code < 499) // '\u01C5' <= code <= '\u01F2'
           return mapC2[code - 453];
         else // '\u01F3' <= code <= '\U0010FFFF'
-          return (sbyte)40;
+          return (sbyte)43;
     }
 #endregion
 
-    static Table[] NxS = new Table[103] {
+    static Table[] NxS = new Table[119] {
 /* NxS[   0] */ new Table(0, 0, 0, null),
 /* NxS[   1] */ new Table(0, 0, -1, null),
 /* NxS[   2] */ new Table(0, 0, -1, null),
-/* NxS[   3] */ new Table(2, 1, -1, new sbyte[] {3}),
-/* NxS[   4] */ new Table(3, 2, -1, new sbyte[] {69, 70}),
-/* NxS[   5] */ new Table(4, 1, -1, new sbyte[] {68}),
-/* NxS[   6] */ new Table(0, 7, 6, new sbyte[] {-1, -1, 6, 6, 6, 66, 
-          67}),
-/* NxS[   7] */ new Table(0, 9, 99, new sbyte[] {-1, -1, 99, 99, 99, 100, 
-          99, 99, 65}),
-/* NxS[   8] */ new Table(9, 6, -1, new sbyte[] {8, 8, -1, -1, 59, 95}),
-/* NxS[   9] */ new Table(9, 6, -1, new sbyte[] {8, 8, 94, -1, 59, 95}),
-/* NxS[  10] */ new Table(28, 31, 10, new sbyte[] {-1, 10, 10, -1, -1, -1, 
-          -1, -1, -1, -1, -1, -1, -1, 10, -1, -1, -1, -1, -1, -1, -1, -1, 
-          -1, 10, 10, 10, 10, -1, 10, -1, -1}),
-/* NxS[  11] */ new Table(9, 2, -1, new sbyte[] {56, 56}),
-/* NxS[  12] */ new Table(41, 32, -1, new sbyte[] {10, -1, -1, -1, -1, -1, 
-          -1, -1, -1, -1, 10, 10, 10, 10, -1, 10, -1, -1, 10, 10, 10, 10, 
-          53, 10, 10, 10, 10, 10, 10, -1, 10, 10}),
-/* NxS[  13] */ new Table(15, 1, -1, new sbyte[] {52}),
-/* NxS[  14] */ new Table(16, 1, -1, new sbyte[] {51}),
-/* NxS[  15] */ new Table(28, 31, 10, new sbyte[] {-1, 10, 10, -1, -1, -1, 
-          -1, -1, -1, -1, -1, -1, -1, 10, -1, -1, -1, -1, -1, -1, -1, -1, 
-          -1, 10, 10, 10, 10, -1, 46, -1, -1}),
-/* NxS[  16] */ new Table(11, 31, -1, new sbyte[] {38, 38, -1, 38, -1, -1, 
-          38, 38, 38, 39, 38, 38, 38, 38, 38, 38, 38, -1, 38, 38, -1, -1, 
-          -1, -1, -1, -1, -1, -1, -1, -1, 38}),
-/* NxS[  17] */ new Table(1, 1, 17, new sbyte[] {-1}),
-/* NxS[  18] */ new Table(32, 1, -1, new sbyte[] {37}),
-/* NxS[  19] */ new Table(32, 1, -1, new sbyte[] {36}),
-/* NxS[  20] */ new Table(32, 3, -1, new sbyte[] {34, -1, 35}),
-/* NxS[  21] */ new Table(32, 4, -1, new sbyte[] {31, -1, -1, 32}),
-/* NxS[  22] */ new Table(32, 1, -1, new sbyte[] {30}),
-/* NxS[  23] */ new Table(37, 1, -1, new sbyte[] {29}),
-/* NxS[  24] */ new Table(38, 1, -1, new sbyte[] {28}),
-/* NxS[  25] */ new Table(39, 1, -1, new sbyte[] {27}),
+/* NxS[   3] */ new Table(46, 5, -1, new sbyte[] {3, -1, -1, -1, 3}),
+/* NxS[   4] */ new Table(3, 2, -1, new sbyte[] {73, 74}),
+/* NxS[   5] */ new Table(4, 1, -1, new sbyte[] {72}),
+/* NxS[   6] */ new Table(0, 7, 6, new sbyte[] {-1, -1, 6, 6, 6, 70, 
+          71}),
+/* NxS[   7] */ new Table(44, 36, -1, new sbyte[] {7, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 7, -1, 7, 7, 7, 7, -1, 7, -1, -1, 7, 
+          -1, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, -1, 7, 7}),
+/* NxS[   8] */ new Table(0, 9, 113, new sbyte[] {-1, -1, 113, 113, 113, 114, 
+          113, 113, 69}),
+/* NxS[   9] */ new Table(9, 6, -1, new sbyte[] {9, 9, -1, -1, 108, 109}),
+/* NxS[  10] */ new Table(9, 6, -1, new sbyte[] {9, 9, 107, -1, 108, 109}),
+/* NxS[  11] */ new Table(9, 2, -1, new sbyte[] {58, 58}),
+/* NxS[  12] */ new Table(44, 36, -1, new sbyte[] {7, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 7, -1, 7, 7, 7, 7, -1, 7, -1, -1, 7, 
+          -1, 7, 7, 7, 55, 7, 7, 7, 7, 7, 7, -1, 7, 7}),
+/* NxS[  13] */ new Table(15, 1, -1, new sbyte[] {54}),
+/* NxS[  14] */ new Table(16, 1, -1, new sbyte[] {53}),
+/* NxS[  15] */ new Table(44, 36, -1, new sbyte[] {7, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 7, -1, 7, 7, 7, 7, -1, 48, -1, -1, 7, 
+          -1, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, -1, 7, 7}),
+/* NxS[  16] */ new Table(44, 37, -1, new sbyte[] {39, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 39, -1, -1, -1, 39, 39, -1, 39, -1, -1, 39, 
+          -1, 39, 39, 40, 39, 39, 39, 39, 39, 39, 39, -1, 39, 39, 91}),
+/* NxS[  17] */ new Table(44, 36, -1, new sbyte[] {38, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 38, -1, -1, -1, 38, 38, -1, 38, -1, -1, 38, 
+          -1, 38, 38, 38, 38, 38, 38, 38, 38, 38, 38, -1, 38, 38}),
+/* NxS[  18] */ new Table(35, 1, -1, new sbyte[] {37}),
+/* NxS[  19] */ new Table(35, 1, -1, new sbyte[] {36}),
+/* NxS[  20] */ new Table(35, 3, -1, new sbyte[] {34, -1, 35}),
+/* NxS[  21] */ new Table(35, 4, -1, new sbyte[] {31, -1, -1, 32}),
+/* NxS[  22] */ new Table(35, 1, -1, new sbyte[] {30}),
+/* NxS[  23] */ new Table(40, 1, -1, new sbyte[] {29}),
+/* NxS[  24] */ new Table(41, 1, -1, new sbyte[] {28}),
+/* NxS[  25] */ new Table(42, 1, -1, new sbyte[] {27}),
 /* NxS[  26] */ new Table(0, 0, -1, null),
 /* NxS[  27] */ new Table(0, 0, -1, null),
 /* NxS[  28] */ new Table(0, 0, -1, null),
 /* NxS[  29] */ new Table(0, 0, -1, null),
 /* NxS[  30] */ new Table(0, 0, -1, null),
 /* NxS[  31] */ new Table(0, 0, -1, null),
-/* NxS[  32] */ new Table(35, 1, -1, new sbyte[] {33}),
+/* NxS[  32] */ new Table(38, 1, -1, new sbyte[] {33}),
 /* NxS[  33] */ new Table(0, 0, -1, null),
 /* NxS[  34] */ new Table(0, 0, -1, null),
 /* NxS[  35] */ new Table(0, 0, -1, null),
 /* NxS[  36] */ new Table(0, 0, -1, null),
 /* NxS[  37] */ new Table(0, 0, -1, null),
-/* NxS[  38] */ new Table(28, 31, 38, new sbyte[] {-1, 38, 38, -1, -1, -1, 
-          -1, -1, -1, -1, -1, -1, -1, 38, -1, -1, -1, -1, -1, -1, -1, -1, 
-          -1, 38, 38, 38, 38, -1, 38, -1, -1}),
-/* NxS[  39] */ new Table(41, 32, -1, new sbyte[] {38, -1, -1, -1, -1, -1, 
-          -1, -1, -1, -1, 38, 38, 38, 38, -1, 38, -1, -1, 38, 38, 38, 38, 
-          40, 38, 38, 38, 38, 38, 38, -1, 38, 38}),
-/* NxS[  40] */ new Table(41, 32, -1, new sbyte[] {38, -1, -1, -1, -1, -1, 
-          -1, -1, -1, -1, 38, 38, 38, 38, -1, 38, -1, -1, 38, 38, 38, 38, 
-          38, 38, 38, 41, 38, 38, 38, -1, 38, 38}),
-/* NxS[  41] */ new Table(28, 31, 38, new sbyte[] {-1, 42, 38, -1, -1, -1, 
-          -1, -1, -1, -1, -1, -1, -1, 38, -1, -1, -1, -1, -1, -1, -1, -1, 
-          -1, 38, 38, 38, 38, -1, 38, -1, -1}),
-/* NxS[  42] */ new Table(28, 31, 38, new sbyte[] {-1, 38, 43, -1, -1, -1, 
-          -1, -1, -1, -1, -1, -1, -1, 38, -1, -1, -1, -1, -1, -1, -1, -1, 
-          -1, 38, 38, 38, 38, -1, 38, -1, -1}),
-/* NxS[  43] */ new Table(41, 32, -1, new sbyte[] {38, -1, -1, -1, -1, -1, 
-          -1, -1, -1, -1, 38, 38, 38, 38, -1, 38, -1, -1, 38, 38, 38, 38, 
-          38, 38, 38, 38, 38, 44, 38, -1, 38, 38}),
-/* NxS[  44] */ new Table(28, 31, 38, new sbyte[] {-1, 38, 38, -1, -1, -1, 
-          -1, -1, -1, -1, -1, -1, -1, 38, -1, -1, -1, -1, -1, -1, -1, -1, 
-          -1, 38, 38, 38, 38, -1, 45, -1, -1}),
-/* NxS[  45] */ new Table(28, 31, 38, new sbyte[] {-1, 38, 38, -1, -1, -1, 
-          -1, -1, -1, -1, -1, -1, -1, 38, -1, -1, -1, -1, -1, -1, -1, -1, 
-          -1, 38, 38, 38, 38, -1, 38, -1, -1}),
-/* NxS[  46] */ new Table(41, 32, -1, new sbyte[] {10, -1, -1, -1, -1, -1, 
-          -1, -1, -1, -1, 10, 10, 10, 10, -1, 10, -1, -1, 10, 10, 47, 10, 
-          10, 10, 10, 10, 10, 10, 10, -1, 10, 10}),
-/* NxS[  47] */ new Table(41, 32, -1, new sbyte[] {10, -1, -1, -1, -1, -1, 
-          -1, -1, -1, -1, 10, 10, 10, 10, -1, 10, -1, -1, 10, 10, 10, 48, 
-          10, 10, 10, 10, 10, 10, 10, -1, 10, 10}),
-/* NxS[  48] */ new Table(41, 32, -1, new sbyte[] {10, -1, -1, -1, -1, -1, 
-          -1, -1, -1, -1, 10, 10, 10, 10, -1, 10, -1, -1, 10, 10, 10, 10, 
-          49, 10, 10, 10, 10, 10, 10, -1, 10, 10}),
-/* NxS[  49] */ new Table(28, 31, 10, new sbyte[] {-1, 10, 10, -1, -1, -1, 
-          -1, -1, -1, -1, -1, -1, -1, 10, -1, -1, 80, -1, -1, -1, -1, -1, 
-          -1, 10, 10, 10, 10, -1, 10, -1, -1}),
-/* NxS[  50] */ new Table(0, 0, -1, null),
-/* NxS[  51] */ new Table(0, 0, -1, null),
+/* NxS[  38] */ new Table(1, 1, 38, new sbyte[] {-1}),
+/* NxS[  39] */ new Table(44, 36, -1, new sbyte[] {39, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 39, -1, 39, 39, 39, 39, -1, 39, -1, -1, 39, 
+          -1, 39, 39, 39, 39, 39, 39, 39, 39, 39, 39, -1, 39, 39}),
+/* NxS[  40] */ new Table(44, 36, -1, new sbyte[] {39, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 39, -1, 39, 39, 39, 39, -1, 39, -1, -1, 39, 
+          -1, 39, 39, 39, 42, 39, 39, 39, 39, 39, 39, -1, 39, 39}),
+/* NxS[  41] */ new Table(0, 0, -1, null),
+/* NxS[  42] */ new Table(44, 36, -1, new sbyte[] {39, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 39, -1, 39, 39, 39, 39, -1, 39, -1, -1, 39, 
+          -1, 39, 39, 39, 39, 39, 39, 43, 39, 39, 39, -1, 39, 39}),
+/* NxS[  43] */ new Table(44, 36, -1, new sbyte[] {39, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 39, -1, 39, 39, 39, 39, -1, 39, -1, -1, 39, 
+          -1, 39, 39, 39, 39, 39, 39, 39, 39, 39, 39, -1, 44, 39}),
+/* NxS[  44] */ new Table(44, 36, -1, new sbyte[] {39, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 39, -1, 39, 39, 39, 39, -1, 39, -1, -1, 39, 
+          -1, 39, 39, 39, 39, 39, 39, 39, 39, 39, 39, -1, 39, 45}),
+/* NxS[  45] */ new Table(44, 36, -1, new sbyte[] {39, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 39, -1, 39, 39, 39, 39, -1, 39, -1, -1, 39, 
+          -1, 39, 39, 39, 39, 39, 39, 39, 39, 46, 39, -1, 39, 39}),
+/* NxS[  46] */ new Table(44, 36, -1, new sbyte[] {39, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 39, -1, 39, 39, 39, 39, -1, 47, -1, -1, 39, 
+          -1, 39, 39, 39, 39, 39, 39, 39, 39, 39, 39, -1, 39, 39}),
+/* NxS[  47] */ new Table(44, 36, -1, new sbyte[] {39, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 39, -1, 39, 39, 39, 39, -1, 39, -1, -1, 39, 
+          -1, 39, 39, 39, 39, 39, 39, 39, 39, 39, 39, -1, 39, 39}),
+/* NxS[  48] */ new Table(44, 36, -1, new sbyte[] {7, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 7, -1, 7, 7, 7, 7, -1, 7, -1, -1, 7, 
+          -1, 7, 49, 7, 7, 7, 7, 7, 7, 7, 7, -1, 7, 7}),
+/* NxS[  49] */ new Table(44, 36, -1, new sbyte[] {7, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 7, -1, 7, 7, 7, 7, -1, 7, -1, -1, 7, 
+          -1, 7, 7, 50, 7, 7, 7, 7, 7, 7, 7, -1, 7, 7}),
+/* NxS[  50] */ new Table(44, 36, -1, new sbyte[] {7, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 7, -1, 7, 7, 7, 7, -1, 7, -1, -1, 7, 
+          -1, 7, 7, 7, 51, 7, 7, 7, 7, 7, 7, -1, 7, 7}),
+/* NxS[  51] */ new Table(44, 36, -1, new sbyte[] {7, -1, 93, -1, -1, -1, 
+          93, -1, -1, -1, -1, 7, -1, 7, 7, 7, 7, -1, 7, -1, -1, 7, 
+          -1, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, -1, 7, 7}),
 /* NxS[  52] */ new Table(0, 0, -1, null),
-/* NxS[  53] */ new Table(41, 32, -1, new sbyte[] {10, -1, -1, -1, -1, -1, 
-          -1, -1, -1, -1, 10, 10, 10, 10, -1, 10, -1, -1, 10, 10, 10, 10, 
-          10, 10, 10, 10, 10, 54, 10, -1, 10, 10}),
-/* NxS[  54] */ new Table(28, 31, 10, new sbyte[] {-1, 10, 10, -1, -1, -1, 
-          -1, -1, -1, -1, -1, -1, -1, 10, -1, -1, 86, -1, -1, -1, -1, -1, 
-          -1, 10, 10, 10, 10, -1, 10, -1, -1}),
-/* NxS[  55] */ new Table(0, 0, -1, null),
-/* NxS[  56] */ new Table(9, 9, -1, new sbyte[] {56, 56, -1, -1, -1, 92, 
-          -1, -1, 57}),
+/* NxS[  53] */ new Table(0, 0, -1, null),
+/* NxS[  54] */ new Table(0, 0, -1, null),
+/* NxS[  55] */ new Table(44, 36, -1, new sbyte[] {7, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 7, -1, 7, 7, 7, 7, -1, 7, -1, -1, 7, 
+          -1, 7, 7, 7, 7, 7, 7, 7, 7, 56, 7, -1, 7, 7}),
+/* NxS[  56] */ new Table(44, 36, -1, new sbyte[] {7, -1, 99, -1, -1, -1, 
+          99, -1, -1, -1, -1, 7, -1, 7, 7, 7, 7, -1, 7, -1, -1, 7, 
+          -1, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, -1, 7, 7}),
 /* NxS[  57] */ new Table(0, 0, -1, null),
-/* NxS[  58] */ new Table(9, 9, -1, new sbyte[] {58, 58, -1, -1, -1, -1, 
-          -1, -1, 57}),
-/* NxS[  59] */ new Table(9, 9, -1, new sbyte[] {59, 59, -1, -1, -1, 97, 
-          -1, -1, 62}),
+/* NxS[  58] */ new Table(9, 9, -1, new sbyte[] {58, 58, -1, -1, -1, 105, 
+          -1, -1, 59}),
+/* NxS[  59] */ new Table(0, 0, -1, null),
 /* NxS[  60] */ new Table(9, 9, -1, new sbyte[] {60, 60, -1, -1, -1, -1, 
-          -1, -1, 61}),
-/* NxS[  61] */ new Table(0, 0, -1, null),
-/* NxS[  62] */ new Table(0, 0, -1, null),
-/* NxS[  63] */ new Table(9, 9, -1, new sbyte[] {63, 63, -1, -1, -1, -1, 
+          -1, -1, 59}),
+/* NxS[  61] */ new Table(9, 9, -1, new sbyte[] {61, 61, -1, -1, -1, -1, 
           -1, -1, 62}),
-/* NxS[  64] */ new Table(9, 18, -1, new sbyte[] {64, 64, -1, 64, -1, 64, 
-          -1, -1, 64, 64, -1, -1, -1, -1, -1, 64, -1, 64}),
-/* NxS[  65] */ new Table(0, 0, -1, null),
-/* NxS[  66] */ new Table(1, 1, 6, new sbyte[] {-1}),
-/* NxS[  67] */ new Table(0, 0, -1, null),
-/* NxS[  68] */ new Table(0, 0, -1, null),
-/* NxS[  69] */ new Table(1, 1, 69, new sbyte[] {-1}),
-/* NxS[  70] */ new Table(0, 5, 70, new sbyte[] {-1, -1, 70, 70, 71}),
-/* NxS[  71] */ new Table(0, 5, 70, new sbyte[] {-1, -1, 70, 72, 71}),
+/* NxS[  62] */ new Table(0, 0, -1, null),
+/* NxS[  63] */ new Table(0, 0, -1, null),
+/* NxS[  64] */ new Table(9, 9, -1, new sbyte[] {64, 64, -1, -1, -1, 111, 
+          -1, -1, 66}),
+/* NxS[  65] */ new Table(0, 11, 63, new sbyte[] {-1, 63, 63, 63, 63, 63, 
+          63, -1, 63, -1, -1}),
+/* NxS[  66] */ new Table(0, 0, -1, null),
+/* NxS[  67] */ new Table(9, 9, -1, new sbyte[] {67, 67, -1, -1, -1, -1, 
+          -1, -1, 66}),
+/* NxS[  68] */ new Table(9, 19, -1, new sbyte[] {68, 68, -1, 68, -1, 68, 
+          -1, -1, 68, -1, 68, -1, -1, -1, -1, -1, 68, -1, 68}),
+/* NxS[  69] */ new Table(0, 0, -1, null),
+/* NxS[  70] */ new Table(1, 1, 6, new sbyte[] {-1}),
+/* NxS[  71] */ new Table(0, 0, -1, null),
 /* NxS[  72] */ new Table(0, 0, -1, null),
-/* NxS[  73] */ new Table(0, 5, 73, new sbyte[] {-1, -1, 73, 73, 74}),
-/* NxS[  74] */ new Table(0, 5, 73, new sbyte[] {-1, -1, 73, 75, 74}),
-/* NxS[  75] */ new Table(0, 0, -1, null),
-/* NxS[  76] */ new Table(0, 7, 76, new sbyte[] {-1, -1, 76, 76, 76, 77, 
-          78}),
-/* NxS[  77] */ new Table(1, 1, 76, new sbyte[] {-1}),
-/* NxS[  78] */ new Table(0, 0, -1, null),
-/* NxS[  79] */ new Table(28, 33, 10, new sbyte[] {16, 10, 10, 17, 18, 19, 
-          20, 21, 22, 23, 24, 25, 26, 10, 1, 2, 3, 4, 5, 1, 6, 1, 
-          7, 8, 9, 10, 10, 11, 12, 13, 14, 10, 15}),
-/* NxS[  80] */ new Table(2, 21, -1, new sbyte[] {80, -1, -1, -1, -1, -1, 
-          -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 81}),
-/* NxS[  81] */ new Table(18, 1, -1, new sbyte[] {82}),
-/* NxS[  82] */ new Table(23, 1, -1, new sbyte[] {83}),
-/* NxS[  83] */ new Table(14, 1, -1, new sbyte[] {84}),
-/* NxS[  84] */ new Table(24, 1, -1, new sbyte[] {85}),
-/* NxS[  85] */ new Table(25, 1, -1, new sbyte[] {50}),
-/* NxS[  86] */ new Table(2, 21, -1, new sbyte[] {86, -1, -1, -1, -1, -1, 
-          -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 87}),
-/* NxS[  87] */ new Table(18, 1, -1, new sbyte[] {88}),
-/* NxS[  88] */ new Table(23, 1, -1, new sbyte[] {89}),
-/* NxS[  89] */ new Table(14, 1, -1, new sbyte[] {90}),
-/* NxS[  90] */ new Table(24, 1, -1, new sbyte[] {91}),
-/* NxS[  91] */ new Table(25, 1, -1, new sbyte[] {55}),
-/* NxS[  92] */ new Table(9, 8, -1, new sbyte[] {58, 58, -1, -1, -1, -1, 
-          93, 93}),
-/* NxS[  93] */ new Table(9, 2, -1, new sbyte[] {58, 58}),
-/* NxS[  94] */ new Table(9, 18, -1, new sbyte[] {64, 64, -1, 64, -1, 64, 
-          -1, -1, 64, 64, -1, -1, -1, -1, -1, 64, -1, 64}),
-/* NxS[  95] */ new Table(9, 8, -1, new sbyte[] {60, 60, -1, -1, -1, -1, 
-          96, 96}),
-/* NxS[  96] */ new Table(9, 2, -1, new sbyte[] {60, 60}),
-/* NxS[  97] */ new Table(9, 8, -1, new sbyte[] {63, 63, -1, -1, -1, -1, 
-          98, 98}),
-/* NxS[  98] */ new Table(9, 2, -1, new sbyte[] {63, 63}),
-/* NxS[  99] */ new Table(0, 9, 99, new sbyte[] {-1, -1, 99, 99, 99, 100, 
-          99, 99, 65}),
-/* NxS[ 100] */ new Table(1, 1, 99, new sbyte[] {-1}),
-/* NxS[ 101] */ new Table(0, 5, 73, new sbyte[] {-1, 2, 73, 73, 74}),
-/* NxS[ 102] */ new Table(0, 7, 76, new sbyte[] {-1, 2, 76, 76, 76, 77, 
-          78}),
+/* NxS[  73] */ new Table(1, 1, 73, new sbyte[] {-1}),
+/* NxS[  74] */ new Table(0, 5, 74, new sbyte[] {-1, -1, 74, 74, 75}),
+/* NxS[  75] */ new Table(0, 5, 74, new sbyte[] {-1, -1, 74, 76, 75}),
+/* NxS[  76] */ new Table(0, 0, -1, null),
+/* NxS[  77] */ new Table(0, 5, 77, new sbyte[] {-1, -1, 77, 77, 78}),
+/* NxS[  78] */ new Table(0, 5, 77, new sbyte[] {-1, -1, 77, 79, 78}),
+/* NxS[  79] */ new Table(0, 0, -1, null),
+/* NxS[  80] */ new Table(0, 7, 80, new sbyte[] {-1, -1, 80, 80, 80, 81, 
+          82}),
+/* NxS[  81] */ new Table(1, 1, 80, new sbyte[] {-1}),
+/* NxS[  82] */ new Table(0, 0, -1, null),
+/* NxS[  83] */ new Table(0, 0, -1, null),
+/* NxS[  84] */ new Table(0, 0, -1, null),
+/* NxS[  85] */ new Table(46, 5, -1, new sbyte[] {85, -1, -1, -1, 85}),
+/* NxS[  86] */ new Table(45, 22, 86, new sbyte[] {-1, 86, 86, -1, -1, 118, 
+          86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, -1}),
+/* NxS[  87] */ new Table(0, 0, -1, null),
+/* NxS[  88] */ new Table(0, 0, -1, null),
+/* NxS[  89] */ new Table(45, 22, 86, new sbyte[] {-1, 89, 86, -1, -1, 89, 
+          86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, -1}),
+/* NxS[  90] */ new Table(29, 39, 7, new sbyte[] {16, 7, 7, 1, 1, 17, 
+          18, 19, 20, 21, 22, 23, 24, 25, 26, 7, 1, 3, 1, 1, 2, 3, 
+          4, 5, 1, 6, 7, 8, 9, 10, 7, 7, 11, 12, 13, 14, 7, 1, 
+          15}),
+/* NxS[  91] */ new Table(44, 36, -1, new sbyte[] {92, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, -1, 92, -1, -1, -1, 92, 92, -1, 92, -1, -1, 92, 
+          -1, 92, 92, 92, 92, 92, 92, 92, 92, 92, 92, -1, 92, 92}),
+/* NxS[  92] */ new Table(29, 38, 92, new sbyte[] {-1, 92, 92, -1, 41, -1, 
+          -1, -1, -1, -1, -1, -1, -1, -1, -1, 92, -1, -1, -1, -1, -1, -1, 
+          -1, -1, -1, -1, 92, -1, 92, 92, 92, 92, -1, 92, -1, -1, 92, -1}),
+/* NxS[  93] */ new Table(46, 26, -1, new sbyte[] {93, -1, -1, -1, 93, -1, 
+          -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 
+          -1, -1, -1, 94}),
+/* NxS[  94] */ new Table(19, 1, -1, new sbyte[] {95}),
+/* NxS[  95] */ new Table(24, 1, -1, new sbyte[] {96}),
+/* NxS[  96] */ new Table(14, 1, -1, new sbyte[] {97}),
+/* NxS[  97] */ new Table(25, 1, -1, new sbyte[] {98}),
+/* NxS[  98] */ new Table(26, 1, -1, new sbyte[] {52}),
+/* NxS[  99] */ new Table(46, 26, -1, new sbyte[] {99, -1, -1, -1, 99, -1, 
+          -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 
+          -1, -1, -1, 100}),
+/* NxS[ 100] */ new Table(19, 1, -1, new sbyte[] {101}),
+/* NxS[ 101] */ new Table(24, 1, -1, new sbyte[] {102}),
+/* NxS[ 102] */ new Table(14, 1, -1, new sbyte[] {103}),
+/* NxS[ 103] */ new Table(25, 1, -1, new sbyte[] {104}),
+/* NxS[ 104] */ new Table(26, 1, -1, new sbyte[] {57}),
+/* NxS[ 105] */ new Table(9, 8, -1, new sbyte[] {60, 60, -1, -1, -1, -1, 
+          106, 106}),
+/* NxS[ 106] */ new Table(9, 2, -1, new sbyte[] {60, 60}),
+/* NxS[ 107] */ new Table(9, 19, -1, new sbyte[] {68, 68, -1, 68, -1, 68, 
+          -1, -1, 68, -1, 68, -1, -1, -1, -1, -1, 68, -1, 68}),
+/* NxS[ 108] */ new Table(0, 18, 63, new sbyte[] {-1, 63, 63, 63, 63, 63, 
+          63, -1, 63, 64, 64, 63, 63, 63, 63, 63, 63, 65}),
+/* NxS[ 109] */ new Table(9, 8, -1, new sbyte[] {61, 61, -1, -1, -1, -1, 
+          110, 110}),
+/* NxS[ 110] */ new Table(9, 2, -1, new sbyte[] {61, 61}),
+/* NxS[ 111] */ new Table(9, 8, -1, new sbyte[] {67, 67, -1, -1, -1, -1, 
+          112, 112}),
+/* NxS[ 112] */ new Table(9, 2, -1, new sbyte[] {67, 67}),
+/* NxS[ 113] */ new Table(0, 9, 113, new sbyte[] {-1, -1, 113, 113, 113, 114, 
+          113, 113, 69}),
+/* NxS[ 114] */ new Table(1, 1, 113, new sbyte[] {-1}),
+/* NxS[ 115] */ new Table(0, 5, 77, new sbyte[] {-1, 2, 77, 77, 78}),
+/* NxS[ 116] */ new Table(0, 7, 80, new sbyte[] {-1, 2, 80, 80, 80, 81, 
+          82}),
+/* NxS[ 117] */ new Table(45, 22, 86, new sbyte[] {88, 89, 86, 83, 84, 85, 
+          86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 87}),
+/* NxS[ 118] */ new Table(45, 22, 86, new sbyte[] {-1, 86, 86, -1, -1, 118, 
+          86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, 86, -1}),
     };
 
 int NextState() {
@@ -377,7 +409,7 @@ int NextState() {
         unchecked {
             int rslt;
             int idx = MapC(code) - NxS[state].min;
-            if (idx < 0) idx += 42;
+            if (idx < 0) idx += 48;
             if ((uint)idx >= (uint)NxS[state].rng) rslt = NxS[state].dflt;
             else rslt = NxS[state].nxt[idx];
             return rslt;
@@ -795,16 +827,16 @@ int NextState() {
         case 1:
         case 4:
         case 5:
-        case 7:
+        case 8:
         case 11:
         case 13:
         case 14:
         case 16:
+        case 17:
         case 18:
         case 19:
         case 20:
         case 21:
-        case 22:
         case 23:
         case 24:
         case 25:
@@ -817,27 +849,27 @@ return yytext[0];
 return (int)UnrealScriptParserTokens.WHITESPACE;
             break;
         case 6:
-        case 66:
+        case 70:
 BEGIN(IN_STRING); return (int)UnrealScriptParserTokens.MULTI_LINE_STRING_LITERAL;
             break;
-        case 8:
-        case 9:
-        case 64:
-return (int)UnrealScriptParserTokens.INTEGER_LITERAL;
-            break;
-        case 10:
+        case 7:
         case 12:
         case 15:
-        case 46:
-        case 47:
         case 48:
         case 49:
-        case 53:
-        case 54:
+        case 50:
+        case 51:
+        case 55:
+        case 56:
 return TokenFor(yytext);
             break;
-        case 17:
-return (int)UnrealScriptParser.Tokens.MACROLINE;
+        case 9:
+        case 10:
+        case 68:
+return (int)UnrealScriptParserTokens.INTEGER_LITERAL;
+            break;
+        case 22:
+return (int)UnrealScriptParser.Tokens.APPROXIMATE;
             break;
         case 26:
 return (int)UnrealScriptParser.Tokens.CHARACTER;
@@ -876,75 +908,103 @@ return (int)UnrealScriptParser.Tokens.INEQUALITY;
 return (int)UnrealScriptParser.Tokens.EQUALITY;
             break;
         case 38:
+return (int)UnrealScriptParser.Tokens.MACROLINE;
+            break;
         case 39:
         case 40:
         case 41:
         case 42:
         case 43:
         case 44:
+        case 45:
+        case 46:
 return (int)UnrealScriptParser.Tokens.MACROS_IDENTIFIER;
             break;
-        case 45:
-return (int)UnrealScriptParserTokens.PREPROCESSOR_INLCUDE;
-            break;
-        case 50:
-return (int)UnrealScriptParserTokens.BEGIN_OBJECT;
-            break;
-        case 51:
-return (int)UnrealScriptParser.Tokens.DECREMENT;
+        case 47:
+BEGIN(INCLUDE); return (int)UnrealScriptParserTokens.PREPROCESSOR_INLCUDE;
             break;
         case 52:
+return (int)UnrealScriptParserTokens.BEGIN_OBJECT;
+            break;
+        case 53:
+return (int)UnrealScriptParser.Tokens.DECREMENT;
+            break;
+        case 54:
 return (int)UnrealScriptParser.Tokens.INCREMENT;
             break;
-        case 55:
+        case 57:
 return (int)UnrealScriptParserTokens.END_OBJECT;
             break;
-        case 56:
-        case 57:
         case 58:
-return (int)UnrealScriptParserTokens.FLOAT_LITERAL;
-            break;
         case 59:
-        case 62:
-        case 63:
-return (int)UnrealScriptParserTokens.FLOAT_LITERAL;
-            break;
         case 60:
-        case 61:
 return (int)UnrealScriptParserTokens.FLOAT_LITERAL;
             break;
+        case 61:
+        case 62:
+return (int)UnrealScriptParserTokens.FLOAT_LITERAL;
+            break;
+        case 63:
         case 65:
-return (int)UnrealScriptParserTokens.NAME_LITERAL;
+_yytrunc(1); 
+return (int)UnrealScriptParserTokens.FLOAT_LITERAL;
             break;
+        case 64:
+        case 66:
         case 67:
-return (int)UnrealScriptParserTokens.STRING_LITERAL;
-            break;
-        case 68:
-return (int)UnrealScriptParser.Tokens.EXPONENTIATION;
+return (int)UnrealScriptParserTokens.FLOAT_LITERAL;
             break;
         case 69:
-return (int)UnrealScriptParserTokens.COMMENT;
+return (int)UnrealScriptParserTokens.NAME_LITERAL;
             break;
-        case 70:
         case 71:
-BEGIN(comment); return (int)UnrealScriptParserTokens.COMMENT;
+return (int)UnrealScriptParserTokens.STRING_LITERAL;
             break;
         case 72:
-return (int)UnrealScriptParserTokens.COMMENT;
+return (int)UnrealScriptParser.Tokens.EXPONENTIATION;
             break;
         case 73:
-        case 74:
 return (int)UnrealScriptParserTokens.COMMENT;
             break;
+        case 74:
         case 75:
-BEGIN(INITIAL); return (int)UnrealScriptParserTokens.COMMENT;
+BEGIN(comment); return (int)UnrealScriptParserTokens.COMMENT;
             break;
         case 76:
+return (int)UnrealScriptParserTokens.COMMENT;
+            break;
         case 77:
+        case 78:
+return (int)UnrealScriptParserTokens.COMMENT;
+            break;
+        case 79:
+BEGIN(INITIAL); return (int)UnrealScriptParserTokens.COMMENT;
+            break;
+        case 80:
+        case 81:
 return (int)UnrealScriptParserTokens.MULTI_LINE_STRING_LITERAL;
             break;
-        case 78:
+        case 82:
 BEGIN(INITIAL); return (int)UnrealScriptParserTokens.MULTI_LINE_STRING_LITERAL;
+            break;
+        case 83:
+BEGIN(INITIAL); yyless(0);
+            break;
+        case 84:
+BEGIN(INITIAL);
+            break;
+        case 85:
+        case 89:
+return (int)UnrealScriptParserTokens.WHITESPACE;
+            break;
+        case 86:
+return (int)UnrealScriptParser.Tokens.MACROS_INCLUDE_FILEPATH;
+            break;
+        case 87:
+BEGIN(INITIAL); return ')';
+            break;
+        case 88:
+return '(';
             break;
         default:
             break;
@@ -1009,13 +1069,14 @@ private static readonly Dictionary<string, int> keyword = InitKeywords();
 
         /// <summary>
         /// True for the parser's Tokens that stand for the UnrealScript word of their name: those
-        /// from DONTSORTCATEGORIES to NONE except the operators INCREMENT to APPROXIMATE, and
-        /// DLLBIND and DLLIMPORT.
+        /// from DONTSORTCATEGORIES to NONE except the operators INCREMENT to APPROXIMATE and the
+        /// macro words DEFINE and ENDIF, and DLLBIND and DLLIMPORT.
         /// </summary>
         internal static bool IsKeyword(int token)
         {
             return token >= (int)UnrealScriptParser.Tokens.DONTSORTCATEGORIES && token <= (int)UnrealScriptParser.Tokens.NONE &&
-                   (token < (int)UnrealScriptParser.Tokens.INCREMENT || token > (int)UnrealScriptParser.Tokens.APPROXIMATE) ||
+                   (token < (int)UnrealScriptParser.Tokens.INCREMENT || token > (int)UnrealScriptParser.Tokens.APPROXIMATE) &&
+                   token != (int)UnrealScriptParser.Tokens.DEFINE && token != (int)UnrealScriptParser.Tokens.ENDIF ||
                    token == (int)UnrealScriptParser.Tokens.DLLBIND || token == (int)UnrealScriptParser.Tokens.DLLIMPORT;
         }
 

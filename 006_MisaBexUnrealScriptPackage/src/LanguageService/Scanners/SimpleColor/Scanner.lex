@@ -11,6 +11,7 @@
 
 %x comment
 %x IN_STRING
+%x INCLUDE
 
 Space     [ \t\r\f\v]
 Ident     [a-z_][a-z0-9_]*
@@ -18,10 +19,12 @@ Digit     [0-9]
 Exponent  e("+"|"-")?{Digit}+
 CommentIn ([^*\n]|"*"+[^*/\n])*
 StringIn  ([^"\\\n]|\\.)*
+Path      [^()\n \t]([^()\n]*[^()\n \t])?
 Other     [^\x00-\x7f]
 
 %%
 
+<INCLUDE>\n                      { BEGIN(INITIAL); }
 <*>\n                            { /* the end of the line that the string buffer adds */ }
 {Space}+                         { return (int)UnrealScriptParserTokens.WHITESPACE; }
 "//".*                           { return (int)UnrealScriptParserTokens.COMMENT; }
@@ -31,15 +34,16 @@ Other     [^\x00-\x7f]
 \"{StringIn}\\?                  { BEGIN(IN_STRING); return (int)UnrealScriptParserTokens.MULTI_LINE_STRING_LITERAL; }
 '([^'\\\n]|\\.)*'                { return (int)UnrealScriptParserTokens.NAME_LITERAL; }
 {Digit}+|0x[0-9a-f]+             { return (int)UnrealScriptParserTokens.INTEGER_LITERAL; }
-{Digit}+"."{Digit}*{Exponent}?f? { return (int)UnrealScriptParserTokens.FLOAT_LITERAL; }
+{Digit}+"."{Digit}+{Exponent}?f? { return (int)UnrealScriptParserTokens.FLOAT_LITERAL; }
 "."{Digit}+{Exponent}?f?         { return (int)UnrealScriptParserTokens.FLOAT_LITERAL; }
 {Digit}+{Exponent}f?             { return (int)UnrealScriptParserTokens.FLOAT_LITERAL; }
+{Digit}+"."f?/[^a-z0-9_]         { return (int)UnrealScriptParserTokens.FLOAT_LITERAL; }
 "begin"{Space}+"object"          { return (int)UnrealScriptParserTokens.BEGIN_OBJECT; }
 "end"{Space}+"object"            { return (int)UnrealScriptParserTokens.END_OBJECT; }
 {Ident}                          { return TokenFor(yytext); }
-"`include"                       { return (int)UnrealScriptParserTokens.PREPROCESSOR_INLCUDE; }
-"`"{Ident}                       { return (int)UnrealScriptParser.Tokens.MACROS_IDENTIFIER; }
-"#".*                            { return (int)UnrealScriptParser.Tokens.MACROLINE; }
+"`include"                       { BEGIN(INCLUDE); return (int)UnrealScriptParserTokens.PREPROCESSOR_INLCUDE; }
+"`"{Ident}|"`{"{Ident}"}"        { return (int)UnrealScriptParser.Tokens.MACROS_IDENTIFIER; }
+"#"{Ident}.*                     { return (int)UnrealScriptParser.Tokens.MACROLINE; }
 "=="                             { return (int)UnrealScriptParser.Tokens.EQUALITY; }
 "!="                             { return (int)UnrealScriptParser.Tokens.INEQUALITY; }
 "<="                             { return (int)UnrealScriptParser.Tokens.LESSTHANOREQUALTO; }
@@ -54,6 +58,7 @@ Other     [^\x00-\x7f]
 "**"                             { return (int)UnrealScriptParser.Tokens.EXPONENTIATION; }
 "++"                             { return (int)UnrealScriptParser.Tokens.INCREMENT; }
 "--"                             { return (int)UnrealScriptParser.Tokens.DECREMENT; }
+"~"                              { return (int)UnrealScriptParser.Tokens.APPROXIMATE; }
 {Other}                          { return (int)UnrealScriptParser.Tokens.CHARACTER; }
 .                                { return yytext[0]; }
 
@@ -62,6 +67,12 @@ Other     [^\x00-\x7f]
 
 <IN_STRING>{StringIn}\"          { BEGIN(INITIAL); return (int)UnrealScriptParserTokens.MULTI_LINE_STRING_LITERAL; }
 <IN_STRING>{StringIn}\\|([^"\\\n]|\\.)+ { return (int)UnrealScriptParserTokens.MULTI_LINE_STRING_LITERAL; }
+
+<INCLUDE>{Space}+                { return (int)UnrealScriptParserTokens.WHITESPACE; }
+<INCLUDE>"("                     { return '('; }
+<INCLUDE>{Path}                  { return (int)UnrealScriptParser.Tokens.MACROS_INCLUDE_FILEPATH; }
+<INCLUDE>")"                     { BEGIN(INITIAL); return ')'; }
+<INCLUDE>.                       { BEGIN(INITIAL); yyless(0); }
 
 %%
 
@@ -72,13 +83,14 @@ Other     [^\x00-\x7f]
 
         /// <summary>
         /// True for the parser's Tokens that stand for the UnrealScript word of their name: those
-        /// from DONTSORTCATEGORIES to NONE except the operators INCREMENT to APPROXIMATE, and
-        /// DLLBIND and DLLIMPORT.
+        /// from DONTSORTCATEGORIES to NONE except the operators INCREMENT to APPROXIMATE and the
+        /// macro words DEFINE and ENDIF, and DLLBIND and DLLIMPORT.
         /// </summary>
         internal static bool IsKeyword(int token)
         {
             return token >= (int)UnrealScriptParser.Tokens.DONTSORTCATEGORIES && token <= (int)UnrealScriptParser.Tokens.NONE &&
-                   (token < (int)UnrealScriptParser.Tokens.INCREMENT || token > (int)UnrealScriptParser.Tokens.APPROXIMATE) ||
+                   (token < (int)UnrealScriptParser.Tokens.INCREMENT || token > (int)UnrealScriptParser.Tokens.APPROXIMATE) &&
+                   token != (int)UnrealScriptParser.Tokens.DEFINE && token != (int)UnrealScriptParser.Tokens.ENDIF ||
                    token == (int)UnrealScriptParser.Tokens.DLLBIND || token == (int)UnrealScriptParser.Tokens.DLLIMPORT;
         }
 
