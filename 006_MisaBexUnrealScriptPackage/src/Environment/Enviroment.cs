@@ -95,12 +95,21 @@ namespace MisaBex.UnrealScriptPackage.Environment
                     return obj.ToString();
                 }
             }
+            ShowPathNotFound();
+            return String.Empty;
+        }
+
+        /// <summary>
+        /// Kept out of GetExeFolder, so that finding a set path needs no WPF (which a runtime without
+        /// it loads when it compiles the method that names a WPF type).
+        /// </summary>
+        static void ShowPathNotFound()
+        {
             var msg = "Could not find UDK folder path. Please uninstall the program and install it again";
             var caption = "UDK Folder Path";
             MessageBoxButton button = MessageBoxButton.OK;
             MessageBoxImage icon = MessageBoxImage.Error;
             MessageBox.Show(msg, caption, button,icon);
-            return String.Empty;
         }
 
         /// <summary>

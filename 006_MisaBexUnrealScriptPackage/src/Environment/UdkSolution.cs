@@ -21,7 +21,7 @@ namespace MisaBex.UnrealScriptPackage.Environment
             }
 
             IVsSolution solutionService =
-                unrealScriptPackage.GetService(typeof(SVsSolution)) as IVsSolution;
+                ((IServiceProvider)unrealScriptPackage).GetService(typeof(SVsSolution)) as IVsSolution;
 
             if (solutionService != null)
             {
@@ -67,7 +67,7 @@ namespace MisaBex.UnrealScriptPackage.Environment
         /// reused. The next number is tried only when the delete throws, which would loop forever
         /// if every delete fails.
         /// </summary>
-        static string GetUniqueFileName(string pattern, string folder, bool returnCombinedPath, bool deleteExisted = true)
+        static string GetUniqueFileName(string pattern, string folder, bool returnCombinedPath = false, bool deleteExisted = true)
         {
             int counter = 1;
             string fileName = string.Empty;

@@ -75,7 +75,7 @@ namespace MisaBex.UnrealScriptPackage.Project.Helpers
 			{
 				// Groups: 1 is the file up to the first '(', 3 is the optional line number, 4 is
 				// Error or Warning, 5 is the message. For example "C:\A.uc(12) : Error, Bad" gives
-				// file "C:\A.uc", line 12.
+				// file "C:\A.uc", line 11: the compiler counts lines from 1, TextSpan from 0.
 				string matchPattern = @"([^(]+)(\((\d+)\))?\s:\s(Error|Warning),\s(.+)";
 				Regex r = new Regex(matchPattern);
 				var ms = r.Matches(msg);
@@ -84,8 +84,8 @@ namespace MisaBex.UnrealScriptPackage.Project.Helpers
 					Match m = ms[0];
 					fileName = m.Groups[1].Value;
 					int docLine = 0;
-					if (!string.IsNullOrEmpty(m.Groups[3].Value))
-						int.TryParse(m.Groups[3].Value, out docLine);
+					if (!string.IsNullOrEmpty(m.Groups[3].Value) && int.TryParse(m.Groups[3].Value, out docLine))
+						docLine--;
 					var taskCategory = m.Groups[4].Value;
 					// "Error" and "Warning" match TaskErrorCategory names. If parsing fails, the
 					// category is left at its default value.
