@@ -524,7 +524,7 @@ namespace MisaBex.UnrealScriptPackage
         }
         #endregion
 
-        public static string CleanMessage(string msg)
+        public static string CleanMessage(this string msg)
         {
             // This cuts off the same " Start: ..." position suffix that GetSpanFromSyntaxErrorMsg
             // reads, so only the human-readable part is shown. The text is returned whole when the
@@ -537,7 +537,7 @@ namespace MisaBex.UnrealScriptPackage
             return msg;
         }
 
-        public static TextSpan GetSpanFromSyntaxErrorMsg(string msg)
+        public static TextSpan GetSpanFromSyntaxErrorMsg(this string msg)
         {
             try
             {

@@ -1,19 +1,14 @@
 using MisaBex.UnrealScriptDomainObjectModel;
 using MisaBex.UnrealScriptDomainObjectModel.Base;
-using MisaBex.UnrealScriptDomainObjectModel.Enum;
 using MisaBex.UnrealScriptDomainObjectModel.Expressions;
 using MisaBex.UnrealScriptDomainObjectModel.Function;
-using MisaBex.UnrealScriptDomainObjectModel.Tag;
-using MisaBex.UnrealScriptDomainObjectModel.Type;
 using MisaBex.UnrealScriptDomainObjectModel.Unit;
 using MisaBex.UnrealScriptPackage.LanguageService.AutoComplete;
 using MisaBex.UnrealScriptPackage.LanguageService.CodeDom;
-using MisaBex.UnrealScriptPackage.LanguageService.CodeDom.CastExpression;
 using MisaBex.UnrealScriptPackage.LanguageService.Snippets;
 using Microsoft.VisualStudio;
 using Microsoft.VisualStudio.Package;
 using Microsoft.VisualStudio.TextManager.Interop;
-using MisaBex.UnrealScriptDomainObjectModel.Const;
 
 namespace MisaBex.UnrealScriptPackage.LanguageService
 {
@@ -134,7 +129,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
                 }
                 // Both member-select reasons are treated alike: the list is built from the
                 // expression just before the caret.
-                case ParseReason.MemberSelectAndHighlightBrace:
+                case ParseReason.MemberSelectAndHighlightBraces:
                 case ParseReason.MemberSelect:
                 {
                     AddSelectMembers(view, line, col);

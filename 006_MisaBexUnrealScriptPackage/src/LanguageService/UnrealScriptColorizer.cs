@@ -23,7 +23,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
         /// <param name="buffer">Specifies the text line buffer for which we are building the object model</param>
         /// <param name="scanner">Specifies the language specific scanner object to use when parsing</param>
         /// <param name="codeDomBuilder">Specifies the code model builder</param>
-        public UnrealScriptColorizer(LanguageService svc, IVsTextLines buffer, IScanner scanner, CodeDomBuilder codeDomBuilder)
+        public UnrealScriptColorizer(Microsoft.VisualStudio.Package.LanguageService svc, IVsTextLines buffer, IScanner scanner, CodeDomBuilder codeDomBuilder)
             : base(svc, buffer, scanner)
         {
             // Null when another scanner type is passed. In that case every character keeps the

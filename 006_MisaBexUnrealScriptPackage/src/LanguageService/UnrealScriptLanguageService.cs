@@ -33,10 +33,11 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
     [Guid("3EF0D353-00AD-4A86-BBF1-9E1B55BA3FA0")]
     public class UnrealScriptLanguageService : Microsoft.VisualStudio.Package.LanguageService
     {
-        private CodeDomBuilder codeDomBuilder;
+        private readonly CodeDomBuilder codeDomBuilder = new CodeDomBuilder();
         private ColorableItem[] colorableItemsList;
         private ErrorListProvider errorListProvider;
         private LanguagePreferences preferences;
+        private UnrealScriptObjectBrowser objectBrowser;
 
         public UnrealScriptLanguageService() : base()
         {
@@ -61,6 +62,17 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
                     Color.Empty, FONTFLAGS.FF_DEFAULT),
                 new ColorableItem("Unreal Script - Parameter", "Unreal Script - Parameter", COLORINDEX.CI_AQUAMARINE,
                     COLORINDEX.CI_USERTEXT_BK, Color.Gray, Color.Empty, FONTFLAGS.FF_DEFAULT)
+            };
+            // The builder lives as long as the service, so every source, view and scope shares it;
+            // the handler is attached once, and each full parse reuses the same builder.
+            codeDomBuilder.OnParseError += delegate (string file, string message)
+            {
+                // The line and column are taken from the message text, and the cleaned message
+                // goes into the list. Errors are filed as Message, not Error, so parse
+                // problems show up without looking like build failures.
+                var textSpan = message.GetSpanFromSyntaxErrorMsg();
+                ErrorListProvider.AddNewTaskTo(null, file, textSpan.iStartLine, textSpan.iStartIndex,
+                    message.CleanMessage(), TaskCategory.BuildCompile, TaskErrorCategory.Message);
             };
         }
 
@@ -380,8 +392,8 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
         }
 
         /// <summary>
-        /// Builds the shared CodeDomBuilder on first use and parses every project file plus the
-        /// bundled ArrayBody resource into it. It always returns an empty scope, because its only
+        /// Parses every project file plus the bundled ArrayBody resource into the shared
+        /// CodeDomBuilder. It always returns an empty scope, because its only
         /// job is to fill the builder that the colorizer, scanner, views and object browser all
         /// read from.
         /// </summary>
@@ -389,23 +401,6 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
         {
             var statusBar = (IVsStatusbar) GetService(typeof(SVsStatusbar));
             statusBar?.SetText("Parsing source code...");
-            // The parse-error handler is attached only once, when the builder is created. Later
-            // full parses reuse the same builder, so the handler is not added again and each error
-            // is reported once.
-            if (codeDomBuilder == null)
-            {
-                codeDomBuilder = new CodeDomBuilder();
-                codeDomBuilder.OnParseError += delegate (string file, string message)
-                {
-                    // The line and column are taken from the message text, and the cleaned message
-                    // goes into the list. Errors are filed as Message, not Error, so parse
-                    // problems show up without looking like build failures.
-                    var textSpan = message.GetSpanFromSyntaxErrorMsg();
-                    ErrorListProvider.AddNewTaskTo(null, file, textSpan.iStartLine, textSpan.iStartIndex,
-                        message.CleanMessage(), TaskCategory.BuildCompile, TaskErrorCategory.Message);
-                };
-            }
-            
             try
             {
                 // Project files are parsed before the ArrayBody resource. Any exception stops the
@@ -423,8 +418,10 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
 
             statusBar?.SetText("Parsing source code finished.");
             // The object browser is built after parsing, so it sees whatever the builder holds
-            // even when the parse stopped part-way.
-            UnrealScriptObjectBrowserFactory.Create(this, codeDomBuilder);
+            // even when the parse stopped part-way. The library of the previous full parse is
+            // unregistered first, so that one library is registered at a time.
+            objectBrowser?.UnregisterLibrary();
+            objectBrowser = UnrealScriptObjectBrowserFactory.Create(this, codeDomBuilder);
             AuthoringScope scope = new UnrealScriptAuthoringScopeEmpty();
 
             return scope;

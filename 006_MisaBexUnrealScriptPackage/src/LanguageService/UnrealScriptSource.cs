@@ -2,6 +2,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
 {
     using EnvDTE;
     using Interfaces;
+    using Microsoft.VisualStudio;
     using Microsoft.VisualStudio.Package;
     using Microsoft.VisualStudio.Shell;
     using Microsoft.VisualStudio.TextManager.Interop;
@@ -12,8 +13,6 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
     using System.Text;
     using UnrealScriptDomainObjectModel.Base;
     using UnrealScriptDomainObjectModel.Interface;
-    using UnrealScriptDomainObjectModel.UnrealScript;
-    using UnrealScriptDomainObjectModel.UnrealScript.Expressions;
     using UnrealScriptParser;
     using UnrealScriptParser.ExpressionParser;
 
@@ -547,15 +546,15 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
         /// </summary>
         private void ClearErrors()
         {
-            var toRemove = new List<Task>();
-            foreach (Task task in this.errorListProvider.Tasks)
+            var toRemove = new List<TaskListItem>();
+            foreach (TaskListItem task in this.errorListProvider.Tasks)
             {
                 if (task.Category == TaskCategory.BuildCompile)
                 {
                     toRemove.Add(task);
                 }
             }
-            foreach (Task task in toRemove)
+            foreach (TaskListItem task in toRemove)
             {
                 this.errorListProvider.Tasks.Remove(task);
             }
@@ -739,7 +738,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
                                                                         ex.Message.CleanMessage(),
                                                                         TaskPriority.Normal,
                                                                         TaskCategory.BuildCompile,
-                                                                        MARKERTYPE.MARKER_WARNING,
+                                                                        (MARKERTYPE)MARKERTYPE2.MARKER_WARNING,
                                                                         TaskErrorCategory.Error);
                         this.errorListProvider.Tasks.Add(newErrorTaskItem);
                         return false;

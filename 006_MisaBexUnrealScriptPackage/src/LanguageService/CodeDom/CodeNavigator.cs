@@ -6,7 +6,6 @@ using Microsoft.VisualStudio.TextManager.Interop;
 using Microsoft.VisualStudio.Package;
 using MisaBex.UnrealScriptPackage.Interfaces;
 using System.Diagnostics;
-using System.Windows;
 using MisaBex.UnrealScriptPackage.LanguageService.CodeDom;
 using MisaBex.UnrealScriptDomainObjectModel;
 using MisaBex.UnrealScriptDomainObjectModel.Base;
@@ -157,7 +156,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.CodeDom
             {
                 ILexLocationEx braceEnd;
                 //lexer points to start location, need to move one char to the right to get to end of token
-                if (IndexedTokensAndElements.MatchedBraces.TryGetValue(new LexLocationEx(req.Sink.Line + 1, req.Sink.Column - 1, 0, req.Sink.Line + 1, req.Sink.Column, 0), out braceEnd))
+                if (IndexedTokensAndElements.MatchedBraces.TryGetValue(new LexLocationEx(req.Sink.Line + 1, req.Sink.Column - 1, 0, req.Sink.Line + 1, req.Sink.Column, 0, null, 0), out braceEnd))
                 {
                     // The stored value points at the partner brace's start location. Only its end
                     // is used below, stepped back one character to cover the brace itself.

@@ -1,7 +1,6 @@
 using Microsoft.VisualStudio;
 using Microsoft.VisualStudio.Package;
 using Microsoft.VisualStudio.TextManager.Interop;
-using MisaBex.UnrealScriptPackage.DomainObjectModel;
 using System;
 using System.Runtime.InteropServices;
 
