@@ -88,6 +88,8 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.CodeDom
         {
             if (element == null)
                 return false;
+            // The root's nodes hold the statements that declare structs and enums.
+            element = (BaseElement)(element as EnumDeclarationStatement)?.Enum ?? (element as StructDeclarationStatement)?.Struct ?? element;
 
             {
                 var item = element as EnumMember;
