@@ -19,7 +19,7 @@ Real        [0-9]+\.[0-9]+{Exp}?[fF]?|\.[0-9]+{Exp}?[fF]?|[0-9]+{Exp}[fF]?
 Str         \"([^\"\\\r\n]|\\.)*\"
 OpenStr     \"([^\"\\\r\n]|\\.)*\\?
 CStr        '([^'\\\r\n]|\\.)*'
-LineCmt     "//"[^\n]*
+LineCmt     "//"[^\r\n]*
 BlockCmt    "/*"([^*]|\*+[^*/])*\*+"/"
 MetaText    [^|>\r\n \t]([^|>\r\n]*[^|>\r\n \t])?
 DefText     ([^\r\n\\ \t]|\\[^\r\n]|\\\r?\n)([^\r\n\\]|\\[^\r\n]|\\\r?\n)*
@@ -38,7 +38,8 @@ Path        [^()\r\n \t]([^()\r\n]*[^()\r\n \t])?
     public bool BuildTokens { get; set; }
 
     /// <summary>
-    /// The locations of the tokens returned to the parser, in order, when BuildTokens is on.
+    /// When BuildTokens is on, the locations of the tokens returned to the parser and of the
+    /// whitespace, comments and # lines between them (WHITESPACE, COMMENT, MACROLINE), in order.
     /// </summary>
     public List<LexLocationEx> TokensWithLexes { get; } = new List<LexLocationEx>();
 
@@ -112,7 +113,9 @@ Path        [^()\r\n \t]([^()\r\n]*[^()\r\n \t])?
 
     private LexLocationEx Location(int token)
     {
-        return new LexLocationEx(tokLin, tokCol, tokPos, tokELin, tokECol, tokEPos, buffer, token);
+        // At the end of the input the column of the last character is not advanced past it.
+        int endColumn = code == ScanBuff.EndOfFile ? tokECol + 1 : tokECol;
+        return new LexLocationEx(tokLin, tokCol, tokPos, tokELin, endColumn, tokEPos, buffer, token);
     }
 
     /// <summary>
@@ -126,10 +129,19 @@ Path        [^()\r\n \t]([^()\r\n]*[^()\r\n \t])?
         return token;
     }
 
+    /// <summary>
+    /// Records a token that the parser does not see.
+    /// </summary>
+    private void Skip(LexLocationEx location)
+    {
+        if (BuildTokens)
+            TokensWithLexes.Add(location);
+    }
+
     private int EndOfFile()
     {
-        // After a final line break the column is -1; the end of file is then column 0.
-        yylloc = new LexLocationEx(tokLin, Math.Max(tokCol, 0), tokPos, tokELin, Math.Max(tokECol, 0), tokEPos, buffer, (int)Tokens.EOF);
+        // The end of file is one column past the last character (column -1 after a line break).
+        yylloc = new LexLocationEx(tokLin, tokCol + 1, tokPos, tokELin, tokECol + 1, tokEPos, buffer, (int)Tokens.EOF);
         return (int)Tokens.EOF;
     }
 
@@ -156,10 +168,11 @@ Path        [^()\r\n \t]([^()\r\n]*[^()\r\n \t])?
         BEGIN(INITIAL);
 %}
 
-[ \t\r\n\f\v]+          { }
-{LineCmt}               { }
+[ \t\f\v]+              { Skip(Location((int)Tokens.WHITESPACE)); }
+[\r\n]+                 { }
+{LineCmt}               { Skip(Location((int)Tokens.COMMENT)); }
 "/*"                    { commentStart = Location((int)Tokens.COMMENT); BEGIN(CMT); }
-"#"{Ident}[^\n]*        { }
+"#"{Ident}[^\r\n]*      { Skip(Location((int)Tokens.MACROLINE)); }
 
 [Bb][Ee][Gg][Ii][Nn]{Hs}+[Oo][Bb][Jj][Ee][Cc][Tt]   { return Tok((int)Tokens.BEGIN_OBJECT); }
 [Ee][Nn][Dd]{Hs}+[Oo][Bb][Jj][Ee][Cc][Tt]           { return Tok((int)Tokens.END_OBJECT); }
@@ -201,7 +214,7 @@ Path        [^()\r\n \t]([^()\r\n]*[^()\r\n \t])?
 [!-/]|[:-@]|[\[-`]|[{-}] { return Tok(yytext[0]); }
 .                       { return Tok((int)Tokens.CHARACTER); }
 
-<CMT>"*/"               { BEGIN(INITIAL); }
+<CMT>"*/"               { BEGIN(INITIAL); Skip(commentStart.Merge(Location((int)Tokens.COMMENT))); }
 <CMT>[^*]+|"*"          { }
 <CMT><<EOF>>            { yylloc = commentStart; yyerror("Unterminated comment"); return EndOfFile(); }
 
