@@ -9,14 +9,14 @@ namespace UDKDevKitVSXShell.MainPackage
     /// </summary>
     public class GoogleAnalitics
     {
-        private static IMyGoogleAnalitics myGoogleAnalitics;
+        private static MisaBex.UnrealScriptPackage.IMyGoogleAnalitics myGoogleAnalitics;
 
         public static void Init(IServiceProvider provider)
         {
             if (provider == null)
                 return;
             // A missing service leaves the field null, which turns every TrackEvent into a no-op.
-            myGoogleAnalitics = provider.GetService(typeof(SMyGoogleAnalitics)) as IMyGoogleAnalitics;
+            myGoogleAnalitics = provider.GetService(typeof(MisaBex.UnrealScriptPackage.SMyGoogleAnalitics)) as MisaBex.UnrealScriptPackage.IMyGoogleAnalitics;
         }
 
         public static void TrackEvent(string @object, string action, string label, int value)

@@ -23,9 +23,6 @@ namespace UDKDevKitVSXShell.MainPackage
         public MainPackage()
         {
             Trace.WriteLine(string.Format(System.Globalization.CultureInfo.CurrentCulture, "Entering constructor for: {0}", this.ToString()));
-            // Init must run before TrackEvent, or the Start event is silently dropped.
-            GoogleAnalitics.Init(this);
-            GoogleAnalitics.TrackEvent("IDE", "Start", "Start", 1);
         }
 
         protected override void Dispose(bool disposing)
@@ -40,6 +37,10 @@ namespace UDKDevKitVSXShell.MainPackage
             // The base Initialize must run first so GetService can resolve the menu command
             // service.
             base.Initialize();
+            // Init needs the site, so it runs here and must run before TrackEvent, or the Start
+            // event is silently dropped.
+            GoogleAnalitics.Init(this);
+            GoogleAnalitics.TrackEvent("IDE", "Start", "Start", 1);
 
             OleMenuCommandService mcs = GetService(typeof(IMenuCommandService)) as OleMenuCommandService;
             if (null != mcs)
