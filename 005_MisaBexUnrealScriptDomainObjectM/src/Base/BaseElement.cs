@@ -169,8 +169,9 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Base
         }
 
         /// <summary>
-        /// The element's name preceded by the names of the scopes around it (class, struct, enum,
-        /// state, function), joined with dots, e.g. "Actor.Vector" for a struct of class Actor.
+        /// The element's name preceded by the names of the scopes around it (class, struct, state,
+        /// function), joined with dots, e.g. "Actor.Vector" for a struct of class Actor. Enum
+        /// members belong to the scope of their enum, not to the enum.
         /// </summary>
         public virtual string GetNamespaceChain()
         {
@@ -207,8 +208,8 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Base
 
         private static bool IsScope(BaseElement element)
         {
-            return element is CompileUnit || element is StructType || element is EnumType ||
-                   element is StateDeclarationStatement || element is BaseFunctionDeclaration;
+            return element is CompileUnit || element is StructType || element is StateDeclarationStatement ||
+                   element is BaseFunctionDeclaration;
         }
     }
 }
