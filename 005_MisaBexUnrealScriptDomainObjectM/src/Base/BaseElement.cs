@@ -50,13 +50,13 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Base
         /// </summary>
         protected T AddChild<T>(T child) where T : BaseElement
         {
-            if (child == null || ReferenceEquals(child, this))
+            if (child == null || ReferenceEquals(child, this) ||
+                ReferenceEquals(child.Parent, this) && _children.Contains(child))
                 return child;
-            if (child.Parent != null && !ReferenceEquals(child.Parent, this))
+            if (child.Parent != null)
                 child.Parent._children.Remove(child);
             child.Parent = this;
-            if (!_children.Contains(child))
-                _children.Add(child);
+            _children.Add(child);
             return child;
         }
 
