@@ -49,7 +49,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing {
         }
 
         public int GetLibGuid(out Guid pGuid) {
-            pGuid = typeof(UnrealScriptObjectBrowser).GetType().GUID;
+            pGuid = typeof(UnrealScriptObjectBrowser).GUID;
             return 0;
         }
 

@@ -1,5 +1,4 @@
 using MisaBex.UnrealScriptDomainObjectModel.Code;
-using MisaBex.UnrealScriptDomainObjectModel.Declaration;
 using MisaBex.UnrealScriptDomainObjectModel.Statements;
 using MisaBex.UnrealScriptDomainObjectModel.Types;
 using MisaBex.UnrealScriptDomainObjectModel.Unit;
@@ -9,6 +8,7 @@ using Microsoft.VisualStudio.Shell.Interop;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Runtime.InteropServices;
 
 namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing
 {
@@ -16,6 +16,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing
     /// Builds the object-browser node list once, at construction, from the code DOM's root nodes;
     /// later changes to the DOM are not picked up by this instance.
     /// </summary>
+    [Guid("327EDB04-8353-4D23-AE1D-32910E4CE3A7")]
     public class UnrealScriptObjectBrowser : UnrealScriptLibrary
     {
         private CodeDomBuilder codeDomBuilder;
@@ -25,7 +26,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing
         public UnrealScriptObjectBrowser(
             UnrealScriptLanguageService service,
             CodeDomBuilder codeDomBuilder)
-            : base(typeof(UnrealScriptObjectBrowser).GetType().GUID)
+            : base(typeof(UnrealScriptObjectBrowser).GUID)
         {
             this.service = service;
             this.codeDomBuilder = codeDomBuilder;
