@@ -161,16 +161,13 @@ namespace MisaBex.UnrealScriptParser
                     AddBraces(LocationStack[LocationStack.Depth - 3], LocationStack[LocationStack.Depth - 1]);
                     break;
                 case 30:
-                    // Here the argument is four symbols down, while the bracket pair is still at
-                    // -3 and -1. So the rule ends with a separate bracketed part, and the stored
-                    // argument comes before it, not between the recorded brackets.
-                    CurrentSemanticValue = new ClassSpecifier(ClassSpecifierTypes.NativeWithHeader, ValueStack[ValueStack.Depth - 4], (ILexLocationEx)CurrentLocationSpan);
+                    // The argument is the name between the brackets at -3 and -1.
+                    CurrentSemanticValue = new ClassSpecifier(ClassSpecifierTypes.NativeWithHeader, ValueStack[ValueStack.Depth - 2], (ILexLocationEx)CurrentLocationSpan);
                     AddBraces(LocationStack[LocationStack.Depth - 3], LocationStack[LocationStack.Depth - 1]);
                     break;
                 case 31:
-                    // Same layout as case 30. The stored value sits before the bracket pair, not
-                    // inside it.
-                    CurrentSemanticValue = new ClassSpecifier(ClassSpecifierTypes.Inherits, ValueStack[ValueStack.Depth - 4], (ILexLocationEx)CurrentLocationSpan);
+                    // Same layout as case 30.
+                    CurrentSemanticValue = new ClassSpecifier(ClassSpecifierTypes.Inherits, ValueStack[ValueStack.Depth - 2], (ILexLocationEx)CurrentLocationSpan);
                     AddBraces(LocationStack[LocationStack.Depth - 3], LocationStack[LocationStack.Depth - 1]);
                     break;
                 case 32:
