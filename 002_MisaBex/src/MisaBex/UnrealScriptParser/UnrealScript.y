@@ -597,5 +597,6 @@ cppWord : PROTECTED | PRIVATE ;
    value: a stray ')' or a struct value with no name between the entries is taken here too. */
 dpItem : ')' ;
 dpEntry : structLit ;
+field : dpAssign ;
 
 %%

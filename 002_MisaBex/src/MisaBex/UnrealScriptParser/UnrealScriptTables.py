@@ -1,14 +1,35 @@
-# Regenerates the parse tables in Parser.2.cs from UnrealScript.y (run from this folder):
-#   DOTNET_ROLL_FORWARD=Major dotnet <YaccLexTools.Gppg 1.5.3.1>/tools/net8.0/Gppg.dll /no-lines /out:<tmp>/Parser.g.cs UnrealScript.y
-#   python3 UnrealScriptTables.py <tmp>/Parser.g.cs
+# Regenerates the parse tables in Parser.2.cs from UnrealScript.y; run it from this folder:
+#   python3 UnrealScriptTables.py [path of Gppg.dll]
+# (default: the YaccLexTools.Gppg 1.5.3.1 package in ~/.nuget/packages, run under .NET 8 or later).
 # Only the tables (rules, states, nonTerms and the static constructor that fills them) are taken:
 # the actions are Parser.3.cs's, TerminalToString is Parser.4.cs's and the tokens are Tokens.cs's.
 # The rules name '}' RBRACE (a '}' literal would move every token code by one), so RBRACE's code
 # is turned back into '}' (125) here.
+import os
 import re
+import shutil
+import subprocess
 import sys
+import tempfile
 
-generated = open(sys.argv[1]).read()
+gppg = sys.argv[1] if len(sys.argv) > 1 else os.path.expanduser(
+    '~/.nuget/packages/yacclextools.gppg/1.5.3.1/tools/net8.0/Gppg.dll')
+work = tempfile.mkdtemp()
+try:
+    # GPPG also writes its runtime (ShiftReduceParserCode.cs) beside its output, so it runs in a
+    # folder of its own; it takes a path starting with '/' for an option, hence the relative names.
+    shutil.copy('UnrealScript.y', work)
+    run = subprocess.run(['dotnet', gppg, '/no-lines', '/conflicts', '/out:Parser.g.cs', 'UnrealScript.y'], cwd=work,
+                         env=dict(os.environ, DOTNET_ROLL_FORWARD='Major'), stdout=subprocess.PIPE, stderr=subprocess.STDOUT)
+    if run.returncode != 0:
+        sys.exit(run.stdout.decode())
+    generated = open(os.path.join(work, 'Parser.g.cs')).read()
+    conflicts = open(os.path.join(work, 'UnrealScript.conflicts')).read()
+    print('%d conflicts (GPPG shifts on shift/reduce and takes the earlier rule on reduce/reduce)'
+          % len(re.findall(r'^(?:Shift|Reduce)/Reduce conflict', conflicts, re.M)))
+finally:
+    shutil.rmtree(work)
+
 rbrace = int(re.search(r'\bRBRACE=(\d+)', generated).group(1))
 
 
