@@ -76,11 +76,9 @@ namespace UDKDevKitVSXDebugEngine
                     info.dwAttrib |= enum_DBG_ATTRIB_FLAGS.DBG_ATTRIB_STORAGE_GLOBAL;
                 info.dwFields |= enum_DEBUGPROP_INFO_FLAGS.DEBUGPROP_INFO_ATTRIB;
             }
-            if ((fields & enum_DEBUGPROP_INFO_FLAGS.DEBUGPROP_INFO_PROP) != 0)
-            {
-                info.pProperty = this;
-                info.dwFields |= enum_DEBUGPROP_INFO_FLAGS.DEBUGPROP_INFO_PROP;
-            }
+            // Always given: expanding the variable goes through it.
+            info.pProperty = this;
+            info.dwFields |= enum_DEBUGPROP_INFO_FLAGS.DEBUGPROP_INFO_PROP;
             return info;
         }
 
