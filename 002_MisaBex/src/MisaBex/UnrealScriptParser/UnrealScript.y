@@ -586,6 +586,8 @@ exprName : anyIdent                                                             
 cppType : cppBase ;
 trailingSpecOpt : constSpec ;
 metaEnd : /* empty */ ;
+/* Cases 135, 413, 444 and 461 read their item one symbol before the end: an empty symbol ends
+   those rules, and the separator before the item goes with the list. */
 nothing : /* empty */ ;
 cppNsColon : cppNs ':' ;
 undefOpen : MACROS_UNDEFINE '(' ;
