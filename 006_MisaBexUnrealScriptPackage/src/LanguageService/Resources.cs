@@ -23,7 +23,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
 
         /// <summary>
         /// UnrealScript source of the built-in dynamic array's members (Length, Add, AddItem,
-        /// Insert, InsertItem, Remove, RemoveItem, Find, Sort), as the class Array.
+        /// Insert, InsertItem, Remove, RemoveItem, Find, Sort), as the class DynamicArray.
         /// </summary>
         internal static string ArrayBody
         {

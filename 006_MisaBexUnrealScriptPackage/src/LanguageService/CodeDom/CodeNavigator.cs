@@ -949,7 +949,8 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.CodeDom
 
                 if (line.EndsWith("*/"))
                 {
-                    var line1 = line.Substring(0, line.Length - 2);
+                    // The opening marker of a one-line comment goes too: "/** text */" gives "text".
+                    var line1 = line.Substring(0, line.Length - 2).TrimStart('/', '*', ' ').Trim();
                     help.Append(line1);
                     continue;
                 }

@@ -62,40 +62,64 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.CodeDom
         /// Resolves the chain of names up to the part that holds ctx.StopElement. The first name is
         /// looked up in scope when lookInScope is set, otherwise only as a member of the scope's
         /// type. Fills the context's NavigatedElement and NamespaceScope (the node of the class or
-        /// struct the declaration belongs to, or the root-level node of a name the project sees).
+        /// struct the declaration belongs to, or the root-level node of a name the project sees);
+        /// a "default", "static" or "const" part keeps what was found and sets DefinedModifier.
         /// </summary>
         internal NavigationContext Resolve(NavigationContext ctx, IList<Identifier> parts, NamespaceNode scope, BaseElement context, bool lookInScope)
         {
             BaseElement found = null;
             NamespaceNode foundIn = null;
+            var typeScope = scope;
+            var modifier = Modifiers.None;
             for (int i = 0; i < parts.Count; i++)
             {
-                if (i == 0 && lookInScope)
+                var partModifier = i > 0 || !lookInScope ? ModifierOf(parts[i].Name) : Modifiers.None;
+                if (partModifier != Modifiers.None)
                 {
-                    found = FindInScope(parts[0].Name, scope, context, out foundIn);
+                    modifier = partModifier;
                 }
                 else
                 {
-                    var typeScope = i == 0 ? scope : new VariableDeclarationCodeNavigationHelper(CodeDomBuilder).FindNamespaceNode(found, null);
-                    found = FindMember(typeScope, parts[i].Name, out foundIn);
-                }
-                if (found == null)
-                {
-                    return null;
+                    found = i == 0 && lookInScope ? FindInScope(parts[0].Name, scope, context, out foundIn) : FindMember(typeScope, parts[i].Name, out foundIn);
+                    if (found == null)
+                    {
+                        return null;
+                    }
+                    modifier = Modifiers.None;
+                    typeScope = new VariableDeclarationCodeNavigationHelper(CodeDomBuilder).FindNamespaceNode(found, null);
                 }
                 if (IsWithin(ctx.StopElement, parts[i]))
                 {
                     break;
                 }
             }
-            if (found == null)
+            if (found != null)
+            {
+                ctx.NavigatedElement = found;
+                ctx.NamespaceScope = foundIn ?? CodeDomBuilder.Root;
+            }
+            else if (modifier == Modifiers.None)
             {
                 return null;
             }
-            ctx.NavigatedElement = found;
-            ctx.NamespaceScope = foundIn ?? CodeDomBuilder.Root;
-            ctx.DefinedModifier = Modifiers.None;
+            ctx.DefinedModifier = modifier;
             return ctx;
+        }
+
+        /// <summary>
+        /// The modifier a "default", "static" or "const" after a dot stands for.
+        /// </summary>
+        internal static Modifiers ModifierOf(string name)
+        {
+            if (string.Equals(name, "default", StringComparison.OrdinalIgnoreCase))
+            {
+                return Modifiers.Default;
+            }
+            if (string.Equals(name, "static", StringComparison.OrdinalIgnoreCase))
+            {
+                return Modifiers.Static;
+            }
+            return string.Equals(name, "const", StringComparison.OrdinalIgnoreCase) ? Modifiers.Const : Modifiers.None;
         }
 
         /// <summary>

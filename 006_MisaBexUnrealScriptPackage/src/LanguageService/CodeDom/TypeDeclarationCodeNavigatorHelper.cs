@@ -12,6 +12,12 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.CodeDom
     /// </summary>
     public class TypeDeclarationCodeNavigatorHelper : ICodeNavigatorHelper
     {
+        /// <summary>
+        /// The class that the ArrayBody resource declares for the built-in dynamic array; the
+        /// grammar takes no keyword as a class name, so "class Array" cannot be written.
+        /// </summary>
+        private const string DynamicArrayClassName = "DynamicArray";
+
         public TypeDeclarationCodeNavigatorHelper(CodeDomBuilder codeDomBuilder)
         {
             CodeDomBuilder = codeDomBuilder;
@@ -40,6 +46,11 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.CodeDom
             var root = CodeDomBuilder.Root;
             var identifier = element as Identifier;
             var name = identifier != null ? identifier.Name : element is MultiPartIdentifier ? element.ToString() : null;
+            if (identifier != null && identifier.Parent is DynamicArrayType)
+            {
+                // The "array" of array<T> names the built-in dynamic array.
+                name = DynamicArrayClassName;
+            }
             if (name == null)
             {
                 var nameElement = element != null ? CodeNavigator.ResolveParameterForNavigation(element, null) : null;
