@@ -4,8 +4,8 @@ using System.Resources;
 namespace MisaBex.UnrealScriptPackage.LanguageService
 {
     /// <summary>
-    /// The resources of Resources.resx. The build names the embedded resource after this class,
-    /// as it does for a .resx beside a .cs file of the same name.
+    /// The resources of Resources.resx, which the build embeds under the project's root namespace
+    /// and the file's folders.
     /// </summary>
     internal static class Resources
     {
@@ -15,7 +15,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
         {
             get
             {
-                return resourceManager ?? (resourceManager = new ResourceManager(typeof(Resources).FullName, typeof(Resources).Assembly));
+                return resourceManager ?? (resourceManager = new ResourceManager("MisaBex.UnrealScriptPackage.src.LanguageService.Resources", typeof(Resources).Assembly));
             }
         }
 
