@@ -27,9 +27,9 @@ namespace UnrealScriptParserTest
             var unit = parser.Root as CompileUnit;
             Assert.IsNotNull(unit);
             Assert.AreEqual(1, unit.CodeBody.Items.Count);
-            Assert.AreEqual(1, scanner.Errors.Count);
-            StringAssert.StartsWith(scanner.Errors[0], "Syntax error, unexpected ';'");
-            StringAssert.Contains(scanner.Errors[0], "Start: Ln 2, Col 8");
+            Assert.AreEqual(1, scanner.SyntaxErrors.Count);
+            StringAssert.StartsWith(scanner.SyntaxErrors[0], "Syntax error, unexpected ';'");
+            StringAssert.Contains(scanner.SyntaxErrors[0], "Start: Ln 2, Col 8");
         }
 
         [TestMethod]

@@ -68,7 +68,7 @@ namespace Udk
 				var scanner = new Scanner(stream);
 				var parser = new Parser(scanner);
 				parser.Parse();
-				foreach (string message in scanner.Errors)
+				foreach (string message in scanner.Errors.Concat(scanner.SyntaxErrors))
 				{
 					Match match = position.Match(message);
 					string text = match.Success ? message.Substring(0, match.Index) : message;

@@ -10,6 +10,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
     using System.Collections.Generic;
     using System.Diagnostics;
     using System.IO;
+    using System.Linq;
     using System.Text;
     using UnrealScriptDomainObjectModel.Base;
     using UnrealScriptDomainObjectModel.Interface;
@@ -704,7 +705,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
                     {
                         this.ClearErrors();
                         p.Parse();
-                        foreach (string e in s.Errors)
+                        foreach (string e in s.Errors.Concat(s.SyntaxErrors))
                         {
                             var newErrorTaskItem = this.CreateErrorTaskItem(e.GetSpanFromSyntaxErrorMsg(), 
                                                                             this.GetFilePath(),

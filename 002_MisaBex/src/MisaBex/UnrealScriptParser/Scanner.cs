@@ -5,8 +5,8 @@
 //  See accompanying file GPLEXcopyright.rtf.
 //
 //  GPLEX Version:  1.2.3
-//  DateTime: 12/13/2026 12:37:11
-//  GPLEX input file <UnrealScript.lex - 12/13/2026 12:37:11>
+//  DateTime: 12/13/2026 12:51:27
+//  GPLEX input file <UnrealScript.lex - 12/13/2026 12:51:27>
 //  GPLEX frame file <embedded resource>
 //
 //  Option settings: unicode, parser, minimize
@@ -143,6 +143,11 @@ namespace MisaBex.UnrealScriptParser
 public List<string> Errors { get; } = new List<string>();
 
     /// <summary>
+    /// The parser's syntax errors, which it reports through yyerror, in the same form.
+    /// </summary>
+    public List<string> SyntaxErrors { get; } = new List<string>();
+
+    /// <summary>
     /// Set to true to record the location of every token returned in TokensWithLexes.
     /// </summary>
     public bool BuildTokens { get; set; }
@@ -256,13 +261,13 @@ public List<string> Errors { get; } = new List<string>();
     }
 
     /// <summary>
-    /// Adds the message, formatted with args when there are any, followed by the location of
-    /// the current token.
+    /// Adds the parser's message, formatted with args when there are any, followed by the
+    /// location of the current token.
     /// </summary>
     public override void yyerror(string format, params object[] args)
     {
         string message = args != null && args.Length > 0 ? string.Format(CultureInfo.InvariantCulture, format, args) : format;
-        Errors.Add(message + " " + yylloc);
+        SyntaxErrors.Add(message + " " + yylloc);
     }
 #endregion user code
 
@@ -1081,7 +1086,7 @@ if (inMetatags != 0)
 return EndOfFile();
                     break;
                 case 142:
-yylloc = commentStart; yyerror("Unterminated comment"); return EndOfFile();
+yylloc = commentStart; Errors.Add("Unterminated comment " + yylloc); return EndOfFile();
                     break;
             }
             if (yywrap())
@@ -1132,7 +1137,7 @@ return Tok((int)Tokens.INTEGER_LITERAL);
         case 15:
         case 38:
 Tok((int)Tokens.STRING_LITERAL);
-                            yyerror("Unterminated string");
+                            Errors.Add("Unterminated string " + yylloc);
                             return (int)Tokens.STRING_LITERAL;
             break;
         case 16:

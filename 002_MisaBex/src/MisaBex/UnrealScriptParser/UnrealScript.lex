@@ -27,10 +27,15 @@ Path        [^()\r\n \t]([^()\r\n]*[^()\r\n \t])?
 
 %{
     /// <summary>
-    /// The messages of yyerror (syntax errors of the parser and the scanner's own), each ending
-    /// with the location in LexLocationEx.ToString() form.
+    /// The scanner's own errors (an unterminated string or comment), each ending with the
+    /// location in LexLocationEx.ToString() form.
     /// </summary>
     public List<string> Errors { get; } = new List<string>();
+
+    /// <summary>
+    /// The parser's syntax errors, which it reports through yyerror, in the same form.
+    /// </summary>
+    public List<string> SyntaxErrors { get; } = new List<string>();
 
     /// <summary>
     /// Set to true to record the location of every token returned in TokensWithLexes.
@@ -146,13 +151,13 @@ Path        [^()\r\n \t]([^()\r\n]*[^()\r\n \t])?
     }
 
     /// <summary>
-    /// Adds the message, formatted with args when there are any, followed by the location of
-    /// the current token.
+    /// Adds the parser's message, formatted with args when there are any, followed by the
+    /// location of the current token.
     /// </summary>
     public override void yyerror(string format, params object[] args)
     {
         string message = args != null && args.Length > 0 ? string.Format(CultureInfo.InvariantCulture, format, args) : format;
-        Errors.Add(message + " " + yylloc);
+        SyntaxErrors.Add(message + " " + yylloc);
     }
 %}
 
@@ -192,7 +197,7 @@ Path        [^()\r\n \t]([^()\r\n]*[^()\r\n \t])?
 {Str}                   { return Tok((int)Tokens.STRING_LITERAL); }
 {OpenStr}               {
                             Tok((int)Tokens.STRING_LITERAL);
-                            yyerror("Unterminated string");
+                            Errors.Add("Unterminated string " + yylloc);
                             return (int)Tokens.STRING_LITERAL;
                         }
 
@@ -216,7 +221,7 @@ Path        [^()\r\n \t]([^()\r\n]*[^()\r\n \t])?
 
 <CMT>"*/"               { BEGIN(INITIAL); Skip(commentStart.Merge(Location((int)Tokens.COMMENT))); }
 <CMT>[^*]+|"*"          { }
-<CMT><<EOF>>            { yylloc = commentStart; yyerror("Unterminated comment"); return EndOfFile(); }
+<CMT><<EOF>>            { yylloc = commentStart; Errors.Add("Unterminated comment " + yylloc); return EndOfFile(); }
 
 <META>{Ident}           { return Tok((int)Tokens.IDENTIFIER); }
 <META>"="               { BEGIN(METAVAL); return Tok('='); }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using MisaBex.UnrealScriptDomainObjectModel;
 using MisaBex.UnrealScriptDomainObjectModel.Base;
 using MisaBex.UnrealScriptDomainObjectModel.Code;
@@ -50,7 +51,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.CodeDom
                 var parser = new Parser(scanner);
                 parser.Parse();
                 bool parsed = parser.Root != null;
-                foreach (string error in scanner.Errors)
+                foreach (string error in scanner.Errors.Concat(scanner.SyntaxErrors))
                 {
                     parsed = false;
                     OnParseError?.Invoke(filePath, error);
