@@ -1,9 +1,9 @@
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using MisaBex.UnrealScriptDomainObjectModel.Base;
+using MisaBex.UnrealScriptDomainObjectModel.Expressions;
 using System.Text;
 using QUT.Gppg;
 using System.IO;
-using MisaBex.UnrealScriptParser.Visitors;
 using MisaBex.UnrealScriptParser;
 using MisaBex.UnrealScriptParser.ExpressionParser;
 
@@ -33,6 +33,20 @@ namespace UnrealScriptParserTest
 			Assert.IsNotNull(result6.Root);
 			ExpressionParser result7 = GetParserAndParse("CachedAuthInt.ClientAuthSessions[i].EndPointIP");
 			Assert.IsNotNull(result7.Root);
+		}
+
+		[TestMethod()]
+		public void ExpressionParserTest_MemberCallTree()
+		{
+			// Each '.' gives a DotExpression: a.b(c) is a, then the call of its member b with c.
+			DotExpression dot = (DotExpression)GetParserAndParse("a.b(c)").Root;
+			Assert.AreEqual("a", ((IdentifierAccessExpression)dot.Left).ToString());
+			MethodInvokationExpression call = (MethodInvokationExpression)dot.Right;
+			Assert.AreEqual("b", ((IdentifierAccessExpression)call.MemberAccess).ToString());
+			Assert.AreEqual(1, call.Parameters.Items.Count);
+			Assert.AreEqual("c", ((IdentifierAccessExpression)call.Parameters.Items[0]).ToString());
+			// Text that is not one whole expression gives no tree.
+			Assert.IsNull(GetParserAndParse("a.b(c))").Root);
 		}
 
 		private static ExpressionParser GetParserAndParse(string code)

@@ -28,10 +28,10 @@ public partial class ExpressionParser: ShiftReduceParser<BaseElement, LexLocatio
     switch (action) {
       case 2:
 {
-				// The single child becomes the result, and the same node is kept in root so the
-				// caller can reach the finished tree after parsing ends.
-				CurrentSemanticValue = ValueStack[ValueStack.Depth-1];
-				root = ValueStack[ValueStack.Depth-1];
+				// The expression before the end of input becomes the result, and the same node is
+				// kept in root so the caller can reach the finished tree after parsing ends.
+				CurrentSemanticValue = ValueStack[ValueStack.Depth-2];
+				root = ValueStack[ValueStack.Depth-2];
 			}
         break;
       case 4:

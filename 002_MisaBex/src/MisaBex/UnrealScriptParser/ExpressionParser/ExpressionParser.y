@@ -42,7 +42,9 @@
 
 %%
 
-Start : Expression ;                                                          /*2*/
+/* The end of input is part of the rule, so Root is only set when the whole text is one
+   expression (the parser reduces by default without looking at the next token). */
+Start : Expression EOF ;                                                      /*2*/
 
 Expression : TernaryOperatorExpression                                        /*3*/
     | UnaryPreExpr '=' Expression ;                                           /*4*/
