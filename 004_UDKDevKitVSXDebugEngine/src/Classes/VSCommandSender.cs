@@ -13,6 +13,8 @@ namespace UDKDevKitVSXDebugEngine.Classes
         /// </summary>
         public const string ChannelName = "UnrealScriptDebuggerCommands";
 
+        private readonly object sending = new object();
+
         public VSCommandSender() : base(ChannelName)
         {
         }
@@ -20,7 +22,7 @@ namespace UDKDevKitVSXDebugEngine.Classes
         private void Command(string command)
         {
             // The engine's callers and the events' thread both send.
-            lock (this)
+            lock (sending)
             {
                 Send(command);
             }
