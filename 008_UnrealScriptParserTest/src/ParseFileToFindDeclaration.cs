@@ -1,7 +1,6 @@
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using MisaBex.UnrealScriptDomainObjectModel.Base;
 using QUT.Gppg;
-using MisaBex.UnrealScriptParser.Visitors;
 using MisaBex.UnrealScriptParser;
 using MisaBex.UnrealScriptPackage.LanguageService;
 using MisaBex.UnrealScriptPackage.LanguageService.CodeDom;
