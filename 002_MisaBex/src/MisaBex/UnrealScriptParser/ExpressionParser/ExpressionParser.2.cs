@@ -348,9 +348,11 @@ public partial class ExpressionParser: ShiftReduceParser<BaseElement, LexLocatio
         break;
 #if EXPRESSION_PARSER_OTHER_VERSION
       // Actions of another version's rules, numbered as there, that no rule of the expression
-      // grammar has: variable specifiers, array, delegate, pointer and C++ types, compound
-      // assignment operators, signed literals and a final calling specifier. Several name
-      // enum members the model does not have, so they stay out of the build.
+      // grammar has: lists of several types, variable specifiers, the name, array, delegate,
+      // pointer and C++ types, the 'in', binary '~' and compound assignment operators, operator
+      // forms of ++ and --, signed literals, a final calling specifier and a dotted name (each
+      // '.' is a DotExpression here). Several name enum members the model does not have, so
+      // they stay out of the build.
       case 4:
 {				TypeDeclarations arg2;				arg2 = (TypeDeclarations)ValueStack[ValueStack.Depth-3];				CurrentSemanticValue = arg2.Add((TypeDeclaration)ValueStack[ValueStack.Depth-1]);			}
         break;

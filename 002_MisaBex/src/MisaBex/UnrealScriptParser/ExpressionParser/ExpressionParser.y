@@ -5,7 +5,8 @@
    The %token lines follow the main Tokens.cs, so the codes of the one Scanner that feeds both
    parsers are the codes here; the scanner returns the other single characters as their own code
    ('|' is the highest, so error is 126).
-   Each '.' is a DotExpression (a.b(c) is a.(b(c))), operators bind as UnrealScript ranks them. */
+   Each '.' is a DotExpression (a.b(c) is a.(b(c))), operators bind as UnrealScript ranks them.
+   Regenerate the tables of ExpressionParser.cs with the command in the README. */
 
 %namespace MisaBex.UnrealScriptParser.ExpressionParser
 %parsertype ExpressionParser
