@@ -1,0 +1,122 @@
+using System;
+using System.ComponentModel.Design;
+using System.IO;
+using System.Runtime.InteropServices;
+using Microsoft.VisualStudio;
+using Microsoft.VisualStudio.Shell.Interop;
+using Microsoft.Win32;
+using MisaBex.UnrealScriptPackage;
+using MisaBex.UnrealScriptPackage.LanguageService;
+using MisaBex.UnrealScriptPackage.LanguageService.Ini;
+using MisaBex.UnrealScriptPackage.Project;
+using MisaBex.UnrealScriptPackage.ProjectFactory;
+using VsHost;
+
+namespace UnrealScriptHost
+{
+	/// <summary>
+	/// The package's services and project factory as UnrealScriptPackage.Initialize creates them, on
+	/// the host stand-ins. Initialize itself cannot run here (Package.SetSite needs WPF), so the
+	/// package is not sited: the host's services go into its own container instead, and the steps
+	/// of Initialize that do not need the site are taken in its order.
+	/// </summary>
+	public class PackageHost
+	{
+		public readonly UnrealScriptPackage Package = new UnrealScriptPackage();
+		public readonly ServiceProvider Site;
+		public readonly UnrealScriptLanguageService UnrealScript = new UnrealScriptLanguageService();
+		public readonly IniLanguageService Ini = new IniLanguageService();
+
+		public PackageHost()
+		{
+			this.Site = new ServiceProvider(this.Package);
+			this.Site.ServeTo(this.Package);
+
+			this.UnrealScript.SetSite(this.Site);
+			((IServiceContainer)this.Package).AddService(typeof(UnrealScriptLanguageService), this.UnrealScript, true);
+			this.Ini.SetSite(this.Site);
+			((IServiceContainer)this.Package).AddService(typeof(IniLanguageService), this.Ini, true);
+
+			// Package.RegisterProjectFactory: the factory is registered with the shell under its GUID.
+			var factory = new UnrealScriptProjectFactory(this.Package);
+			Guid type = typeof(UnrealScriptProjectFactory).GUID;
+			uint cookie;
+			ErrorHandler.ThrowOnFailure(((IVsProjectFactory)factory).SetSite(this.Site));
+			ErrorHandler.ThrowOnFailure(this.Site.Solution.RegisterProjectType(ref type, factory, out cookie));
+
+			new UnrealScriptSolutionListenerForProjectOpen(this.Package).Init();
+		}
+
+		/// <summary>
+		/// The sample project (examples/SampleProject), found from the folder of this assembly up.
+		/// </summary>
+		public static string SampleFolder
+		{
+			get
+			{
+				for (var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(PackageHost).Assembly.Location)); dir != null; dir = dir.Parent)
+				{
+					string sample = Path.Combine(dir.FullName, "examples", "SampleProject");
+					if (Directory.Exists(sample))
+						return sample;
+				}
+				throw new DirectoryNotFoundException("examples/SampleProject");
+			}
+		}
+
+		/// <summary>
+		/// A view with its caret at the line and column, on a buffer holding the file's text.
+		/// </summary>
+		public static TextView View(string file, int line = 0, int column = 0)
+		{
+			return new TextView(TextBuffer.Open(file), line, column);
+		}
+
+		/// <summary>
+		/// Opens a .udkproj in the solution, as File > Open does: through the project factory
+		/// registered for the extension, after which the solution tells its listeners the project is
+		/// open.
+		/// </summary>
+		public UnrealScriptProjectNode Open(string projectFile)
+		{
+			Guid type = typeof(UnrealScriptProjectFactory).GUID;
+			Guid unknown = VSConstants.IID_IUnknown;
+			IntPtr project;
+			projectFile = Path.GetFullPath(projectFile);
+			ErrorHandler.ThrowOnFailure(this.Site.Solution.CreateProject(ref type, projectFile, Path.GetDirectoryName(projectFile), Path.GetFileNameWithoutExtension(projectFile), (uint)__VSCREATEPROJFLAGS.CPF_OPENFILE, ref unknown, out project));
+			return (UnrealScriptProjectNode)Marshal.GetObjectForIUnknown(project);
+		}
+
+		/// <summary>
+		/// Plays the installer: lays out an engine folder (root/Binaries/Win32 with the engine
+		/// stand-in beside this program, root/Development/Src with a copy of the sample project),
+		/// points UDKPath (HKLM\SOFTWARE\Example Vendor) at its Binaries\Win32 folder and creates the
+		/// per-user settings key. Returns the copy's project file.
+		/// </summary>
+		public static string InstallEngine(string root)
+		{
+			string binaries = Path.Combine(root, "Binaries", "Win32");
+			string source = Path.Combine(root, "Development", "Src");
+			string here = Path.GetDirectoryName(typeof(PackageHost).Assembly.Location);
+			Directory.CreateDirectory(binaries);
+			foreach (string file in new[] { "udk.exe", "AutoDebugScript.txt", "MisaBex.UnrealScriptParser.dll", "MisaBex.UnrealScriptDomainObjectModel.dll", "UDKDevKitVSXCore.dll" })
+				File.Copy(Path.Combine(here, file), Path.Combine(binaries, file), true);
+			File.Copy(Path.Combine(here, "udk.exe"), Path.Combine(binaries, "udk.com"), true);
+			Copy(SampleFolder, source);
+
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Example Vendor"))
+				key.SetValue("UDKPath", binaries);
+			RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32).CreateSubKey(@"Software\Mr O. Duzhar").Close();
+			return Path.Combine(source, "SampleSource.udkproj");
+		}
+
+		private static void Copy(string from, string to)
+		{
+			Directory.CreateDirectory(to);
+			foreach (string file in Directory.GetFiles(from))
+				File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
+			foreach (string folder in Directory.GetDirectories(from))
+				Copy(folder, Path.Combine(to, Path.GetFileName(folder)));
+		}
+	}
+}
