@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel.Design;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Microsoft.VisualStudio;
+using Microsoft.VisualStudio.Package;
 using Microsoft.VisualStudio.Shell.Interop;
 using Microsoft.Win32;
 using MisaBex.UnrealScriptPackage;
@@ -88,6 +90,45 @@ namespace UnrealScriptHost
 		}
 
 		/// <summary>
+		/// Waits for the language service's background parse (such as the full parse a project's
+		/// opening starts) to end.
+		/// </summary>
+		public void WaitForParse()
+		{
+			IAsyncResult parse = this.UnrealScript.GetParseResult();
+			if (parse != null)
+				parse.AsyncWaitHandle.WaitOne(60000);
+		}
+
+		/// <summary>
+		/// The scope the language service gives for a request at a position of the view (zero-based),
+		/// as the editor asks for it.
+		/// </summary>
+		public UnrealScriptAuthoringScope Scope(ParseReason reason, TextView view, int line, int column)
+		{
+			string text;
+			int lastLine, lastIndex;
+			view.Buffer.GetLastLineIndex(out lastLine, out lastIndex);
+			view.Buffer.GetLineText(0, 0, lastLine, lastIndex, out text);
+			var request = new ParseRequest(line, column, new TokenInfo(), text, view.Buffer.FileName, reason, view, new AuthoringSink(reason, line, column, 100), true);
+			return (UnrealScriptAuthoringScope)this.UnrealScript.ParseSource(request);
+		}
+
+		/// <summary>
+		/// The .udkproj in the file's folder or the nearest folder above it.
+		/// </summary>
+		public static string ProjectOf(string file)
+		{
+			for (var dir = new DirectoryInfo(Path.GetDirectoryName(Path.GetFullPath(file))); dir != null; dir = dir.Parent)
+			{
+				FileInfo project = dir.GetFiles("*.udkproj").FirstOrDefault();
+				if (project != null)
+					return project.FullName;
+			}
+			throw new FileNotFoundException("No .udkproj above " + file);
+		}
+
+		/// <summary>
 		/// Plays the installer: lays out an engine folder (root/Binaries/Win32 with the engine
 		/// stand-in beside this program, root/Development/Src with a copy of the sample project),
 		/// points UDKPath (HKLM\SOFTWARE\Example Vendor) at its Binaries\Win32 folder and creates the
@@ -108,6 +149,32 @@ namespace UnrealScriptHost
 				key.SetValue("UDKPath", binaries);
 			RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32).CreateSubKey(@"Software\Mr O. Duzhar").Close();
 			return Path.Combine(source, "SampleSource.udkproj");
+		}
+
+		/// <summary>
+		/// The game's log (UDKGame\Logs\Launch.log in the engine folder UDKPath names); a log of an
+		/// earlier session is removed, so the next one starts it anew.
+		/// </summary>
+		public static string GameLog()
+		{
+			string log = Path.GetFullPath(Path.Combine(MisaBex.UnrealScriptPackage.Environment.Udk.GetExeFolder(), "..", "..", "UDKGame", "Logs", "Launch.log"));
+			File.Delete(log);
+			return log;
+		}
+
+		/// <summary>
+		/// The game's log once the session has ended, or null when it has not ended in time.
+		/// </summary>
+		public static string WaitForGameLog(string log, int milliseconds)
+		{
+			for (int waited = 0; waited < milliseconds; waited += 100)
+			{
+				string text = File.Exists(log) ? File.ReadAllText(log) : string.Empty;
+				if (text.Contains("Exit:"))
+					return text;
+				System.Threading.Thread.Sleep(100);
+			}
+			return null;
 		}
 
 		private static void Copy(string from, string to)
