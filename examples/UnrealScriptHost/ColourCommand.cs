@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.InteropServices;
 using Microsoft.VisualStudio.Package;
 using Microsoft.VisualStudio.TextManager.Interop;
 using VsHost;
@@ -22,26 +21,9 @@ namespace UnrealScriptHost
 			var host = new PackageHost();
 			LanguageService service = file.EndsWith(".ini", StringComparison.OrdinalIgnoreCase) ? (LanguageService)host.Ini : host.UnrealScript;
 			var buffer = TextBuffer.Open(file);
-			Colorizer colorizer = service.GetColorizer(buffer);
-
-			int state, count;
-			colorizer.GetStartState(out state);
-			buffer.GetLineCount(out count);
-			for (int line = 0; line < count; line++)
-			{
-				string text = buffer[line];
-				var attributes = new uint[text.Length + 1];
-				IntPtr chars = Marshal.StringToHGlobalUni(text);
-				try
-				{
-					state = colorizer.ColorizeLine(line, text.Length, chars, state, attributes);
-				}
-				finally
-				{
-					Marshal.FreeHGlobal(chars);
-				}
-				Console.WriteLine((line + 1).ToString().PadLeft(4) + "  " + string.Join(" ", Runs(service, text, attributes)));
-			}
+			List<uint[]> colours = PackageHost.Colorize(service, buffer);
+			for (int line = 0; line < colours.Count; line++)
+				Console.WriteLine((line + 1).ToString().PadLeft(4) + "  " + string.Join(" ", Runs(service, buffer[line], colours[line])));
 			return 0;
 		}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.IO;
 using System.Linq;
@@ -87,6 +88,36 @@ namespace UnrealScriptHost
 			projectFile = Path.GetFullPath(projectFile);
 			ErrorHandler.ThrowOnFailure(this.Site.Solution.CreateProject(ref type, projectFile, Path.GetDirectoryName(projectFile), Path.GetFileNameWithoutExtension(projectFile), (uint)__VSCREATEPROJFLAGS.CPF_OPENFILE, ref unknown, out project));
 			return (UnrealScriptProjectNode)Marshal.GetObjectForIUnknown(project);
+		}
+
+		/// <summary>
+		/// The colour attributes of each line of the buffer, as the editor gets them from the
+		/// colorizer the language service gives the buffer: ColorizeLine with each line's text and
+		/// the state the line before left.
+		/// </summary>
+		public static List<uint[]> Colorize(LanguageService service, TextBuffer buffer)
+		{
+			Colorizer colorizer = service.GetColorizer(buffer);
+			var lines = new List<uint[]>();
+			int state, count;
+			colorizer.GetStartState(out state);
+			buffer.GetLineCount(out count);
+			for (int line = 0; line < count; line++)
+			{
+				string text = buffer[line];
+				var attributes = new uint[text.Length + 1];
+				IntPtr chars = Marshal.StringToHGlobalUni(text);
+				try
+				{
+					state = colorizer.ColorizeLine(line, text.Length, chars, state, attributes);
+				}
+				finally
+				{
+					Marshal.FreeHGlobal(chars);
+				}
+				lines.Add(attributes);
+			}
+			return lines;
 		}
 
 		/// <summary>

@@ -34,7 +34,7 @@ namespace UnrealScriptHost
 			if (element is FunctionParameter)
 				element = ((FunctionParameter)element).Identifier;
 			tip = element == null ? null : scope.CodeNavigator.QuickInfo(element);
-			Console.WriteLine("Quick info:" + Environment.NewLine + (tip ?? "none"));
+			Console.WriteLine("Quick info: " + (tip == null ? "none" : tip.Length == 0 ? "(the definition has no comment above it)" : tip));
 			return tip == null ? 1 : 0;
 		}
 	}
