@@ -78,7 +78,7 @@ namespace UnrealScriptPackageTests
             IVsBuildableProjectCfg buildable;
             uint cookie;
             var callback = new BuildStatusCallback();
-            var pane = new OutputPane("Build");
+            var pane = new OutputPane();
             Config(config).get_BuildableProjectCfg(out buildable);
             buildable.AdviseBuildStatusCallback(callback, out cookie);
             buildable.StartBuild(pane, options);

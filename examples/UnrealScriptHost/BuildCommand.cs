@@ -33,7 +33,7 @@ namespace UnrealScriptHost
 			ErrorHandler.ThrowOnFailure(((IVsProjectCfg)cfg).get_BuildableProjectCfg(out buildable));
 			ErrorHandler.ThrowOnFailure(buildable.AdviseBuildStatusCallback(callback, out cookie));
 			Console.WriteLine("Build pane:");
-			ErrorHandler.ThrowOnFailure(buildable.StartBuild(new OutputPane("Build", Console.Out), rebuild ? 1u : 0u));
+			ErrorHandler.ThrowOnFailure(buildable.StartBuild(new OutputPane(Console.Out), rebuild ? 1u : 0u));
 			if (!callback.WaitForEnd(60000))
 			{
 				Console.WriteLine("The build did not end.");

@@ -12,11 +12,9 @@ namespace VsHost
 	{
 		private readonly StringBuilder text = new StringBuilder();
 		private readonly TextWriter echo;
-		private string name;
 
-		public OutputPane(string name, TextWriter echo = null)
+		public OutputPane(TextWriter echo = null)
 		{
-			this.name = name;
 			this.echo = echo;
 		}
 
@@ -41,13 +39,6 @@ namespace VsHost
 			return this.OutputString(pszOutputString);
 		}
 
-		public int Clear()
-		{
-			lock (this.text)
-				this.text.Clear();
-			return VSConstants.S_OK;
-		}
-
 		/// <summary>
 		/// The pane makes no task items of its own, so there is nothing to flush.
 		/// </summary>
@@ -56,19 +47,10 @@ namespace VsHost
 			return VSConstants.S_OK;
 		}
 
-		public int GetName(ref string pbstrPaneName)
-		{
-			pbstrPaneName = this.name;
-			return VSConstants.S_OK;
-		}
-
-		public int SetName(string pszPaneName)
-		{
-			this.name = pszPaneName;
-			return VSConstants.S_OK;
-		}
-
 		public int Activate() { return VSConstants.E_NOTIMPL; }
+		public int Clear() { return VSConstants.E_NOTIMPL; }
+		public int GetName(ref string pbstrPaneName) { return VSConstants.E_NOTIMPL; }
+		public int SetName(string pszPaneName) { return VSConstants.E_NOTIMPL; }
 		public int Hide() { return VSConstants.E_NOTIMPL; }
 		public int OutputTaskItemString(string pszOutputString, VSTASKPRIORITY nPriority, VSTASKCATEGORY nCategory, string pszSubcategory, int nBitmap, string pszFilename, uint nLineNum, string pszTaskItemText) { return VSConstants.E_NOTIMPL; }
 		public int OutputTaskItemStringEx(string pszOutputString, VSTASKPRIORITY nPriority, VSTASKCATEGORY nCategory, string pszSubcategory, int nBitmap, string pszFilename, uint nLineNum, string pszTaskItemText, string pszLookupKwd) { return VSConstants.E_NOTIMPL; }

@@ -20,13 +20,8 @@ namespace VsHost
 			return VSConstants.S_OK;
 		}
 
-		public int GetText(out string pszText)
-		{
-			pszText = this.Text;
-			return VSConstants.S_OK;
-		}
-
 		public int Clear() { return VSConstants.E_NOTIMPL; }
+		public int GetText(out string pszText) { pszText = null; return VSConstants.E_NOTIMPL; }
 		public int Progress(ref uint pdwCookie, int fInProgress, string pwszLabel, uint nComplete, uint nTotal) { return VSConstants.E_NOTIMPL; }
 		public int Animation(int fOnOff, ref object pvIcon) { return VSConstants.E_NOTIMPL; }
 		public int SetSelMode(ref object pvSelMode) { return VSConstants.E_NOTIMPL; }

@@ -65,12 +65,6 @@ namespace VsHost
 			return VSConstants.S_OK;
 		}
 
-		public int GetSize(out int piLength)
-		{
-			piLength = this.lines.Sum(l => l.Length) + Environment.NewLine.Length * (this.lines.Count - 1);
-			return VSConstants.S_OK;
-		}
-
 		/// <summary>
 		/// The text from one position to another, lines joined by the system's end of line; a
 		/// position outside the text is an invalid argument.
@@ -123,6 +117,7 @@ namespace VsHost
 
 		#region not called
 		public int InitializeContent(string pszText, int iLength) { return VSConstants.E_NOTIMPL; }
+		public int GetSize(out int piLength) { piLength = 0; return VSConstants.E_NOTIMPL; }
 		public int GetStateFlags(out uint pdwReadOnlyFlags) { pdwReadOnlyFlags = 0; return VSConstants.E_NOTIMPL; }
 		public int SetStateFlags(uint dwReadOnlyFlags) { return VSConstants.E_NOTIMPL; }
 		public int GetPositionOfLine(int iLine, out int piPosition) { piPosition = 0; return VSConstants.E_NOTIMPL; }
