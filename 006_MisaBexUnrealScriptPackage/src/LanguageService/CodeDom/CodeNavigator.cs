@@ -562,6 +562,16 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.CodeDom
             }
 
             {
+                // A class header's specifier (as ResolveForNavigation gives it) names its argument,
+                // such as the parent class of extends.
+                var item = identifierNode as ClassSpecifier;
+                if (item != null)
+                {
+                    return item.Parameter;
+                }
+            }
+
+            {
                 var item = identifierNode as ClassType;
                 if (item != null)
                 {
