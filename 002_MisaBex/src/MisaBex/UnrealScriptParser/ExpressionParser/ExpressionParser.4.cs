@@ -14,8 +14,8 @@ namespace MisaBex.UnrealScriptParser.ExpressionParser
         protected override string TerminalToString(int terminal) {
             if (aliasses != null && aliasses.ContainsKey(terminal))
                 return aliasses[terminal];
-            else if (((Tokens)terminal).ToString() != terminal.ToString(System.Globalization.CultureInfo.InvariantCulture))
-                return ((Tokens)terminal).ToString();
+            else if (((UnrealScriptParser.Tokens)terminal).ToString() != terminal.ToString(System.Globalization.CultureInfo.InvariantCulture))
+                return ((UnrealScriptParser.Tokens)terminal).ToString();
             else
                 return CharToString((char)terminal);
         }

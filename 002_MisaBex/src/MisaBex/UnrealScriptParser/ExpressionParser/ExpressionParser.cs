@@ -374,7 +374,7 @@ namespace MisaBex.UnrealScriptParser.ExpressionParser
   }
 
   protected override void Initialize() {
-    this.InitSpecialTokens((int)Tokens.error, (int)Tokens.EOF);
+    this.InitSpecialTokens((int)UnrealScriptParser.Tokens.error, (int)UnrealScriptParser.Tokens.EOF);
     this.InitStates(states);
     this.InitRules(rules);
     this.InitNonTerminals(nonTerms);
