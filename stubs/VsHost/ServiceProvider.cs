@@ -1,10 +1,10 @@
 // Stand-in for Visual Studio's service provider: the site the shell gives a package, its language
 // services and its projects. It serves the package for typeof(Package) (as LanguageService.SetSite
 // asks), itself as the OLE service provider, and the host's services: the status bar, the solution
-// (with its project types), the automation model (DTE), the document opener and the object
-// manager. A package cannot be sited here (Package.SetSite goes through ThreadHelper, which needs
-// WPF), so ServeTo hands the package's own service container what the package would ask its site
-// for.
+// (with its project types), the automation model (DTE), the document opener, the object manager
+// and the shell debugger. A package cannot be sited here (Package.SetSite goes through
+// ThreadHelper, which needs WPF), so ServeTo hands the package's own service container what the
+// package would ask its site for.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
@@ -30,12 +30,14 @@ namespace VsHost
 			this.Solution = new Solution();
 			this.Documents = new OpenDocument();
 			this.ObjectManager = new ObjectManager();
+			this.ShellDebugger = new ShellDebugger();
 			this.services[typeof(SVsStatusbar)] = this.Statusbar;
 			this.services[typeof(SVsSolution)] = this.Solution;
 			this.services[typeof(SVsRegisterProjectTypes)] = this.Solution;
 			this.services[typeof(DTE)] = new Dte(this.Solution);
 			this.services[typeof(SVsUIShellOpenDocument)] = this.Documents;
 			this.services[typeof(SVsObjectManager)] = this.ObjectManager;
+			this.services[typeof(SVsShellDebugger)] = this.ShellDebugger;
 		}
 
 		public Statusbar Statusbar { get; private set; }
@@ -45,6 +47,8 @@ namespace VsHost
 		public OpenDocument Documents { get; private set; }
 
 		public ObjectManager ObjectManager { get; private set; }
+
+		public ShellDebugger ShellDebugger { get; private set; }
 
 		/// <summary>
 		/// Adds (or replaces) a service the host offers.
