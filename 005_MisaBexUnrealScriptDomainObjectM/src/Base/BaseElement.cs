@@ -74,17 +74,14 @@ namespace MisaBex.UnrealScriptDomainObjectModel.Base
         }
 
         /// <summary>
-        /// Links every descendant to its parent and adds this element and all its descendants to
-        /// elements, parents before their children and siblings in source order.
+        /// Adds this element and all its descendants to elements, parents before their children and
+        /// siblings in source order (the constructors have already linked each child to its parent).
         /// </summary>
         public void BuildInfrustructure(List<BaseElement> elements)
         {
             elements.Add(this);
             foreach (var child in ChildrenInSourceOrder())
-            {
-                child.Parent = this;
                 child.BuildInfrustructure(elements);
-            }
         }
 
         /// <summary>
