@@ -5,8 +5,8 @@
 //  See accompanying file GPLEXcopyright.rtf.
 //
 //  GPLEX Version:  1.2.3
-//  DateTime: 12/13/2026 12:51:27
-//  GPLEX input file <UnrealScript.lex - 12/13/2026 12:51:27>
+//  DateTime: 12/13/2026 13:30:50
+//  GPLEX input file <UnrealScript.lex - 12/13/2026 13:30:50>
 //  GPLEX frame file <embedded resource>
 //
 //  Option settings: unicode, parser, minimize
@@ -1086,7 +1086,7 @@ if (inMetatags != 0)
 return EndOfFile();
                     break;
                 case 142:
-yylloc = commentStart; Errors.Add("Unterminated comment " + yylloc); return EndOfFile();
+Errors.Add("Unterminated comment " + commentStart); return EndOfFile();
                     break;
             }
             if (yywrap())

@@ -221,7 +221,7 @@ Path        [^()\r\n \t]([^()\r\n]*[^()\r\n \t])?
 
 <CMT>"*/"               { BEGIN(INITIAL); Skip(commentStart.Merge(Location((int)Tokens.COMMENT))); }
 <CMT>[^*]+|"*"          { }
-<CMT><<EOF>>            { yylloc = commentStart; Errors.Add("Unterminated comment " + yylloc); return EndOfFile(); }
+<CMT><<EOF>>            { Errors.Add("Unterminated comment " + commentStart); return EndOfFile(); }
 
 <META>{Ident}           { return Tok((int)Tokens.IDENTIFIER); }
 <META>"="               { BEGIN(METAVAL); return Tok('='); }
