@@ -98,7 +98,7 @@ namespace UnrealScriptPackageTests
             IDebugProperty2 value;
             string error;
             uint at;
-            events = new DebugEventCallback { Engine = engine };
+            events = new DebugEventCallback();
             launch.LaunchSuspended(null, new DebugPort(engine, events), "udk.exe", "-autodebug", sample, null, null, enum_LAUNCH_FLAGS.LAUNCH_DEBUG, 0, 0, 0, events, out process);
             launch.ResumeProcess(process);
             engine.Continue(Until("LoadCompleteEvent").Thread);

@@ -26,7 +26,7 @@ namespace UnrealScriptHost
 			string udk = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "udk.exe");
 
 			var engine = new Engine();
-			callback = new DebugEventCallback { Engine = engine };
+			callback = new DebugEventCallback();
 			var port = new DebugPort(engine, callback);
 
 			Console.WriteLine("Start: " + udk + " -autodebug");

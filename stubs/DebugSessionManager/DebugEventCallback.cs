@@ -1,6 +1,6 @@
 // Stand-in for the session debug manager's event callback: it queues every event of the engine in
-// the order it came (events come on the engine's threads) and continues synchronous events, as the
-// session debug manager does once it has handled them.
+// the order it came (events come on the engine's threads) and continues synchronous events on the
+// engine that sent them, as the session debug manager does once it has handled them.
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
@@ -23,18 +23,13 @@ namespace DebugSessionManager
 
 		private readonly BlockingCollection<DebugEvent> events = new BlockingCollection<DebugEvent>();
 
-		/// <summary>
-		/// The engine, for synchronous events; set it before the launch.
-		/// </summary>
-		public IDebugEngine2 Engine { get; set; }
-
 		public int Event(IDebugEngine2 engine, IDebugProcess2 process, IDebugProgram2 program, IDebugThread2 thread, IDebugEvent2 eventObject, ref Guid iidEvent, uint attributes)
 		{
 			Guid iid = iidEvent;
 			Type type = EventTypes.FirstOrDefault(t => t.GUID == iid);
 			events.Add(new DebugEvent { Name = type == null ? iid.ToString() : type.Name.Substring(6, type.Name.Length - 7), Event = eventObject, Thread = thread });
 			if ((attributes & (uint)enum_EVENTATTRIBUTES.EVENT_SYNCHRONOUS) != 0)
-				Engine.ContinueFromSynchronousEvent(eventObject);
+				engine.ContinueFromSynchronousEvent(eventObject);
 			return 0;
 		}
 
