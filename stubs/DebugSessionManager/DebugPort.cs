@@ -12,6 +12,7 @@ namespace DebugSessionManager
 		private const int E_NOTIMPL = unchecked((int)0x80004001);
 		private readonly IDebugEngine2 engine;
 		private readonly IDebugEventCallback2 callback;
+		private DebugProcess process;
 
 		public DebugPort(IDebugEngine2 engine, IDebugEventCallback2 callback)
 		{
@@ -19,14 +20,9 @@ namespace DebugSessionManager
 			this.callback = callback;
 		}
 
-		/// <summary>
-		/// The process the engine asked for, once it has.
-		/// </summary>
-		public DebugProcess Process { get; private set; }
-
 		public int GetProcess(AD_PROCESS_ID processId, out IDebugProcess2 process)
 		{
-			process = Process = new DebugProcess(this, processId.guidProcessId);
+			process = this.process = new DebugProcess(this, processId.guidProcessId);
 			return S_OK;
 		}
 
@@ -38,7 +34,7 @@ namespace DebugSessionManager
 
 		public int AddProgramNode(IDebugProgramNode2 programNode)
 		{
-			var program = new DebugProgram(Process, programNode);
+			var program = new DebugProgram(process, programNode);
 			return engine.Attach(new IDebugProgram2[] { program }, new[] { programNode }, 1, callback, enum_ATTACH_REASON.ATTACH_REASON_LAUNCH);
 		}
 
