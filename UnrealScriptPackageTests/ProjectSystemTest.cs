@@ -83,6 +83,7 @@ namespace UnrealScriptPackageTests
             buildable.AdviseBuildStatusCallback(callback, out cookie);
             buildable.StartBuild(pane, options);
             Assert.IsTrue(callback.WaitForEnd(60000));
+            buildable.UnadviseBuildStatusCallback(cookie);
             return callback.Succeeded + " " + pane.Text;
         }
 

@@ -23,6 +23,15 @@ namespace MisaBex.UnrealScriptPackage.Project
 		}
 
 		/// <summary>
+		/// Takes the callback out of this class's list, where AdviseBuildStatusCallback put it.
+		/// </summary>
+		public override int UnadviseBuildStatusCallback(uint cookie)
+		{
+			callbacks.RemoveAt(cookie);
+			return VSConstants.S_OK;
+		}
+
+		/// <summary>
 		/// Bit 1 of the options turns the request into a full rebuild.
 		/// </summary>
 		public override int StartBuild(IVsOutputWindowPane pane, uint options)
