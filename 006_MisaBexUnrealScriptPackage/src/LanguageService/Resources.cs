@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.Resources;
 
 namespace MisaBex.UnrealScriptPackage.LanguageService
@@ -9,17 +8,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
     /// </summary>
     internal static class Resources
     {
-        private static ResourceManager resourceManager;
-
-        internal static ResourceManager ResourceManager
-        {
-            get
-            {
-                return resourceManager ?? (resourceManager = new ResourceManager("MisaBex.UnrealScriptPackage.src.LanguageService.Resources", typeof(Resources).Assembly));
-            }
-        }
-
-        internal static CultureInfo Culture { get; set; }
+        private static readonly ResourceManager resourceManager = new ResourceManager("MisaBex.UnrealScriptPackage.src.LanguageService.Resources", typeof(Resources).Assembly);
 
         /// <summary>
         /// UnrealScript source of the built-in dynamic array's members (Length, Add, AddItem,
@@ -27,7 +16,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
         /// </summary>
         internal static string ArrayBody
         {
-            get { return ResourceManager.GetString("ArrayBody", Culture); }
+            get { return resourceManager.GetString("ArrayBody"); }
         }
     }
 }

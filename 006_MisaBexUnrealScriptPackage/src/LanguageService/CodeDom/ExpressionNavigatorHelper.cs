@@ -22,13 +22,10 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.CodeDom
 
         public ExpressionNavigatorHelper(CodeDomBuilder codeDomBuilder)
         {
-            CodeDomBuilder = codeDomBuilder;
             memberNavigator = new MemberAccessCodeNavigatorHelper(codeDomBuilder);
             typeNavigator = new TypeDeclarationCodeNavigatorHelper(codeDomBuilder);
             variableNavigator = new VariableDeclarationCodeNavigationHelper(codeDomBuilder);
         }
-
-        public CodeDomBuilder CodeDomBuilder { get; private set; }
 
         /// <summary>
         /// Evaluates ctx.Expression from ctx.NamespaceScope; null when a part does not resolve.

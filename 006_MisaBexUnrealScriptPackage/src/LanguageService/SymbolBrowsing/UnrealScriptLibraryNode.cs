@@ -61,10 +61,6 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing {
             get { return name; }
         }
 
-        public UnrealScriptLibraryNodeType NodeType {
-            get { return type; }
-        }
-
         /// <summary>
         /// The children, loaded on first use.
         /// </summary>
