@@ -395,11 +395,6 @@ namespace Microsoft.VisualStudio.Project
 			get { return this.ProjectMgr.GetFullPath(this.relativePath); }
 		}
 
-		internal string RelativePath
-		{
-			get { return this.relativePath; }
-		}
-
 		internal void SetItem(ProjectElement element)
 		{
 			this.ItemNode = element;

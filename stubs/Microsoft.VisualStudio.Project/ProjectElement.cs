@@ -16,14 +16,6 @@ namespace Microsoft.VisualStudio.Project
 		}
 
 		/// <summary>
-		/// The item type: None, Compile, Content or Folder.
-		/// </summary>
-		public string ItemName
-		{
-			get { return this.item.LocalName; }
-		}
-
-		/// <summary>
 		/// Include is the item's attribute; other metadata are its child elements.
 		/// </summary>
 		public string GetMetadata(string name)

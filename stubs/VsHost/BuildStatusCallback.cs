@@ -11,8 +11,6 @@ namespace VsHost
 	{
 		private readonly ManualResetEvent ended = new ManualResetEvent(false);
 
-		public bool Begun { get; private set; }
-
 		/// <summary>
 		/// Null until the build ends.
 		/// </summary>
@@ -28,7 +26,6 @@ namespace VsHost
 
 		public int BuildBegin(ref int pfContinue)
 		{
-			this.Begun = true;
 			this.Succeeded = null;
 			this.ended.Reset();
 			pfContinue = 1;

@@ -4,7 +4,6 @@
 // do not call return E_NOTIMPL.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using Microsoft.VisualStudio;
 using Microsoft.VisualStudio.Shell.Interop;
 using IDataObject = Microsoft.VisualStudio.OLE.Interop.IDataObject;
@@ -15,14 +14,6 @@ namespace VsHost
 	{
 		private readonly Dictionary<uint, IVsSimpleLibrary2> libraries = new Dictionary<uint, IVsSimpleLibrary2>();
 		private uint nextCookie = 1;
-
-		/// <summary>
-		/// The registered libraries, in the order they were registered.
-		/// </summary>
-		public IList<IVsSimpleLibrary2> Libraries
-		{
-			get { lock (this.libraries) return this.libraries.OrderBy(pair => pair.Key).Select(pair => pair.Value).ToList(); }
-		}
 
 		public int RegisterSimpleLibrary(IVsSimpleLibrary2 pLib, out uint pdwCookie)
 		{

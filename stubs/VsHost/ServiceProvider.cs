@@ -51,14 +51,6 @@ namespace VsHost
 		public ShellDebugger ShellDebugger { get; private set; }
 
 		/// <summary>
-		/// Adds (or replaces) a service the host offers.
-		/// </summary>
-		public void Add(Type serviceType, object service)
-		{
-			this.services[serviceType] = service;
-		}
-
-		/// <summary>
 		/// Adds this provider (as the OLE service provider a package's objects are sited on) and the
 		/// host's services to the package's own container, as its site would serve them.
 		/// </summary>

@@ -1,5 +1,5 @@
-// Stand-in for Visual Studio's status bar (IVsStatusbar): it keeps the last text set and, when
-// given a writer, shows each text there. Members the jobs do not call return E_NOTIMPL.
+// Stand-in for Visual Studio's status bar (IVsStatusbar): when given a writer, it shows each text
+// set there. Members the jobs do not call return E_NOTIMPL.
 using System.IO;
 using Microsoft.VisualStudio;
 using Microsoft.VisualStudio.Shell.Interop;
@@ -8,13 +8,10 @@ namespace VsHost
 {
 	public class Statusbar : IVsStatusbar
 	{
-		public string Text { get; private set; }
-
 		public TextWriter Echo { get; set; }
 
 		public int SetText(string pszText)
 		{
-			this.Text = pszText;
 			if (this.Echo != null)
 				this.Echo.WriteLine("Status bar: " + pszText);
 			return VSConstants.S_OK;
