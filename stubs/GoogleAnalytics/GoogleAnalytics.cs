@@ -1,40 +1,32 @@
 // Stand-in for the analytics client library (GoogleAnalytics): a plain client that keeps the events
-// it is given in memory and sends nothing anywhere.
+// it is given in memory until they are saved, and sends nothing anywhere.
 using System;
 using System.Collections.Generic;
 
 /// <summary>
-/// Collects tracked events; Save moves the pending ones to the saved list.
+/// Collects tracked events until Save, which has nowhere to send them.
 /// </summary>
 public class GoogleAnalytics
 {
 	private readonly object sync = new object();
 	private readonly List<AnalyticsEvent> pending = new List<AnalyticsEvent>();
-	private readonly List<AnalyticsEvent> saved = new List<AnalyticsEvent>();
 
 	/// <summary>
 	/// The web property the events would be reported under.
 	/// </summary>
 	public string WebPropertyId { get; set; }
 
-	public bool IsAttached { get; private set; }
-
 	public IList<AnalyticsEvent> PendingEvents
 	{
 		get { lock (this.sync) return this.pending.ToArray(); }
 	}
 
-	public IList<AnalyticsEvent> SavedEvents
-	{
-		get { lock (this.sync) return this.saved.ToArray(); }
-	}
-
 	/// <summary>
-	/// Tells the client that the application it reports on has started.
+	/// Tells the client that the application it reports on has started; a client that sends
+	/// nothing has no session to open.
 	/// </summary>
 	public void RaiseOnAttached()
 	{
-		this.IsAttached = true;
 	}
 
 	public void RaiseTrackEvent(object sender, AnalyticsEventArgs e)
@@ -46,22 +38,14 @@ public class GoogleAnalytics
 	public void Save()
 	{
 		lock (this.sync)
-		{
-			this.saved.AddRange(this.pending);
 			this.pending.Clear();
-		}
 	}
 
 	/// <summary>
-	/// Saves only when events are pending.
+	/// Saves when events are pending; with none pending, Save has nothing to drop either.
 	/// </summary>
 	public void SaveDirty()
 	{
-		lock (this.sync)
-		{
-			if (this.pending.Count == 0)
-				return;
-		}
 		this.Save();
 	}
 
