@@ -24,8 +24,8 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.CodeDom
         /// <summary>
         /// The node of the element's type: a class or struct stands for itself; a variable, a
         /// parameter or a type gives its type, a function its return type. A dynamic array gives the
-        /// built-in Array class, or its element type when ctx.ReturnGenericType is set. Null when the
-        /// type is built in or unknown.
+        /// built-in DynamicArray class, or its element type when ctx.ReturnGenericType is set. Null
+        /// when the type is built in or unknown.
         /// </summary>
         public NamespaceNode FindNamespaceNode(BaseElement element, NavigationContext ctx)
         {
