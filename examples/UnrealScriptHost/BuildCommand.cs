@@ -13,8 +13,8 @@ namespace UnrealScriptHost
 	/// pane, which shows the engine compiler's output (udk.com make, found through UDKPath). Prints
 	/// the result and the error list. Under Mono an error line of the compiler stops at the error
 	/// list (Tasks.Add needs WPF), on the thread that reads the compiler's output: the host's
-	/// configuration keeps the host running past it (legacyUnhandledExceptionPolicy), and the build
-	/// still ends, failed, with the error in the list, but the pane gets no more of the output.
+	/// configuration keeps the host running past it (legacyUnhandledExceptionPolicy) and the error
+	/// is in the list, but the rest of the output never arrives, so the build does not end.
 	/// </summary>
 	public static class BuildCommand
 	{
@@ -34,17 +34,12 @@ namespace UnrealScriptHost
 			ErrorHandler.ThrowOnFailure(buildable.AdviseBuildStatusCallback(callback, out cookie));
 			Console.WriteLine("Build pane:");
 			ErrorHandler.ThrowOnFailure(buildable.StartBuild(new OutputPane(Console.Out), rebuild ? 1u : 0u));
-			if (!callback.WaitForEnd(60000))
-			{
-				Console.WriteLine("The build did not end.");
-				return 1;
-			}
-
-			Console.WriteLine("Build " + (callback.Succeeded == true ? "succeeded" : "failed"));
+			bool ended = callback.WaitForEnd(30000);
+			Console.WriteLine(ended ? "Build " + (callback.Succeeded == true ? "succeeded" : "failed") : "The build did not end.");
 			Console.WriteLine("Error list:");
 			foreach (TaskListItem task in project.ErrorListProvider.Tasks)
 				Console.WriteLine("  " + task.Document + "(" + (task.Line + 1) + "): " + ((ErrorTask)task).ErrorCategory + ", " + task.Text);
-			return callback.Succeeded == true ? 0 : 1;
+			return ended && callback.Succeeded == true ? 0 : 1;
 		}
 	}
 }

@@ -115,6 +115,9 @@ namespace MisaBex.UnrealScriptPackage.Project.Helpers
 
 		private void ExeProcessExited(object sender, EventArgs e)
 		{
+			// The exit can be raised before the last lines of output have been handed on; waiting
+			// for the exit again lets them arrive before the result is reported.
+			exeProcess.WaitForExit();
 			MSBuildResult result = exeProcess.ExitCode == 0 ? MSBuildResult.Successful : MSBuildResult.Failed;
 			OnProcessExited(sender, e);
 			exited = true;
