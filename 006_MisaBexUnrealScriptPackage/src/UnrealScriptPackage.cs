@@ -45,7 +45,8 @@ namespace MisaBex.UnrealScriptPackage
 		   AutoOutlining = true,
 		   ShowSmartIndent = true,
 		   EnableFormatSelection = true,
-		   EnableLineNumbers = true
+		   EnableLineNumbers = true,
+		   ShowDropDownOptions = true
 	  )]
 
 	[ProvideLanguageService(typeof(UnrealScriptLanguageService),
@@ -63,7 +64,8 @@ namespace MisaBex.UnrealScriptPackage
 		   AutoOutlining = true,
 		   ShowSmartIndent = true,
 		   EnableFormatSelection = true,
-		   EnableLineNumbers = true
+		   EnableLineNumbers = true,
+		   ShowDropDownOptions = true
 	  )]
 
 	[ProvideObject(typeof(DebugPropertyPage))]

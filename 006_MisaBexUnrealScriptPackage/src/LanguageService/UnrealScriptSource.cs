@@ -136,9 +136,10 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
             {
                 int len;
                 ErrorHandler.ThrowOnFailure((GetTextLines().GetLengthOfLine(line, out len)));
-                // An idx of -1 means "from the end of the line". It is used after stepping up to
-                // an earlier line. Otherwise idx is clamped to the line length.
-                idx = idx == -1 ? len : Math.Min(idx, len);
+                // An idx of -1 means "from the last column of the line". It is used after stepping
+                // up to an earlier line. Otherwise idx is clamped to the line length.
+                bool atCaret = idx != -1;
+                idx = idx == -1 ? len - 1 : Math.Min(idx, len);
                 if (len == 0)
                 {
                     --line;
@@ -163,8 +164,8 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
                 }
 
                 // Steps past the delimiter under the caret so the closer we started from is not
-                // counted a second time.
-                if (tokens[PreferredToIndex].Type == TokenType.Delimiter)
+                // counted a second time. Earlier lines are read from their last token on.
+                if (atCaret && tokens[PreferredToIndex].Type == TokenType.Delimiter)
                 {
                     --PreferredToIndex;
                 }
@@ -328,7 +329,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
             {
                 int len;
                 ErrorHandler.ThrowOnFailure((GetTextLines().GetLengthOfLine(line, out len)));
-                idx = idx == -1 ? len : Math.Min(idx, len);
+                idx = idx == -1 ? len - 1 : Math.Min(idx, len);
                 if (len == 0)
                 {
                     idx = -1;
@@ -572,7 +573,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
         /// <summary>
         /// Re-indents each line in span with one tab per curly nesting level. The buffer stays
         /// locked for the whole pass. Nothing changes unless a full parse succeeds first. Nesting
-        /// is counted from the first line of span, not from the start of the file.
+        /// is counted from the start of the file; only the lines of span are edited.
         /// </summary>
         private void DoFormatting(EditArray mgr, TextSpan span)
         {
@@ -590,7 +591,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
                         parenthesesStack.Push(false);
                         int curlyNestingLevel = 0;
                         bool changed = false;
-                        for (int i = span.iStartLine; i <= span.iEndLine; ++i)
+                        for (int i = 0; i <= span.iEndLine; ++i)
                         {
                             TokenInfo[] tokens = GetColorizer().GetLineInfo(GetTextLines(), i, ColorState);
                             if (tokens == null || tokens.Length == 0)
@@ -638,9 +639,10 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
                                     parenthesesStack.Pop();
                                 }
 
-                                // Continuation lines inside parentheses are left alone. A
-                                // top-level line with nothing to replace produces no edit.
-                                if (firstToken && !parenthesesStack.Peek() && (curlyNestingLevel > 0 || indentChange.iEndIndex > 0))
+                                // Lines before span and continuation lines inside parentheses
+                                // are left alone. A top-level line with nothing to replace
+                                // produces no edit.
+                                if (firstToken && i >= span.iStartLine && !parenthesesStack.Peek() && (curlyNestingLevel > 0 || indentChange.iEndIndex > 0))
                                 {
                                     mgr.Add(new EditSpan(indentChange,
                                                          curlyNestingLevel > 0 ? new string('\t', curlyNestingLevel) : string.Empty));
