@@ -92,7 +92,7 @@ namespace UnrealScriptPackageTests
             var engine = new Engine();
             var launch = (IDebugEngineLaunch2)engine;
             IDebugProcess2 process;
-            IDebugPendingBreakpoint2 line, none;
+            IDebugPendingBreakpoint2 line, changed, none;
             IDebugExpressionContext2 expressions;
             IDebugExpression2 watch;
             IDebugProperty2 value;
@@ -127,6 +127,10 @@ namespace UnrealScriptPackageTests
             seen["continue"] = Where(stop) + " " + Locals(stop);
 
             line.Delete();
+            ((IDebugEngine2)engine).CreatePendingBreakpoint(BreakpointRequest.AtLine(sample + Path.Combine("SampleGame", "Classes", "SamplePawn.uc"), 12), out changed);
+            changed.Bind();
+            Until("BreakpointBoundEvent");
+            changed.SetCondition(new BP_CONDITION { styleCondition = enum_BP_COND_STYLE.BP_COND_WHEN_CHANGED, bstrCondition = "Damage" });
             ((IDebugEngine2)engine).CreatePendingBreakpoint(BreakpointRequest.AtFunction("breakonnone"), out none);
             none.Bind();
             log = "";
@@ -134,6 +138,10 @@ namespace UnrealScriptPackageTests
             seen["none"] = Where(Until("BreakEvent")) + " " + log;
 
             none.Delete();
+            engine.Continue(stop.Thread);
+            seen["changed"] = Where(Until("BreakpointEvent")) + " " + Locals(stop);
+
+            changed.Delete();
             engine.Continue(stop.Thread);
             engine.CauseBreak();
             seen["break"] = Where(Until("BreakEvent"));
@@ -190,6 +198,17 @@ namespace UnrealScriptPackageTests
         public void BreakOnNoneStopsWhereNoneIsAccessed()
         {
             StringAssert.EndsWith(seen["none"], "SamplePawn.uc:14 BreakpointBoundEvent OutputStringEvent BreakEvent ");
+        }
+
+        /// <summary>
+        /// A "has changed" condition on Damage, set at the second hit (Damage=95): the rest of that
+        /// call (Damage unchanged) runs on to the None access, the next call (Damage=30) stops.
+        /// </summary>
+        [TestMethod]
+        public void HasChangedConditionBreaksOnlyWhenTheValueChanges()
+        {
+            Assert.IsFalse(seen["none"].Contains("BreakpointEvent"));
+            StringAssert.Contains(seen["changed"], "SamplePawn.uc:12 Damage=30 ");
         }
 
         [TestMethod]

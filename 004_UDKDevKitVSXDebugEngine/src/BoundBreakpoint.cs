@@ -167,18 +167,15 @@ namespace UDKDevKitVSXDebugEngine
                                 {
                                     // The condition is evaluated again on every query, and the
                                     // stored value is updated only when the result differs, so
-                                    // each change breaks exactly once.
+                                    // each change breaks exactly once and an unchanged value
+                                    // does not break.
                                     string newValue = this.GetEval(this.bpCondition.bstrCondition);
                                     if (this.originalConditionValue != newValue)
                                     {
                                         this.originalConditionValue = newValue;
                                         return true;
                                     }
-
-                                    // An unchanged value falls through to the final return true,
-                                    // so a WHEN_CHANGED breakpoint currently breaks even when the
-                                    // value stays the same.
-                                    break;
+                                    return false;
                                 }
 
                             case enum_BP_COND_STYLE.BP_COND_WHEN_TRUE:

@@ -24,9 +24,9 @@ namespace UDKDevKitVSXDebugEngine
                 key.SetValue("Name", ResourceStrings.EngineName);
                 key.SetValue("CLSID", typeof(Engine).GUID.ToString("B"));
                 key.SetValue("ProgramProvider", typeof(ProgramProvider).GUID.ToString("B"));
-                key.SetValue("Attach", 1);
+                key.SetValue("Attach", 0);
                 key.SetValue("AddressBP", 0);
-                key.SetValue("CallstackBP", 1);
+                key.SetValue("CallstackBP", 0);
                 key.SetValue("AlwaysLoadLocal", 1);
             }
             using (var key = context.CreateKey(LanguageKey))
