@@ -296,10 +296,26 @@ namespace UnrealScriptPackageTests
         }
 
         /// <summary>
-        /// Find All References and View Call Hierarchy show through the object-browser library: a
-        /// parsed class is a node whose children are its members, a reference search lists each
-        /// use handed to it (the calls of TakeHit) at its file and line, and the nav info of the
-        /// uses names this library.
+        /// Each item of a library list as "file:line" (zero-based), where going to its source leads.
+        /// </summary>
+        private static string Places(IVsSimpleObjectList2 list)
+        {
+            uint count;
+            list.GetItemCount(out count);
+            return string.Join(" ", Enumerable.Range(0, (int)count).Select(i =>
+            {
+                string file;
+                uint line;
+                list.GetSourceContextWithOwnership((uint)i, out file, out line);
+                return Path.GetFileName(file) + ":" + line;
+            }));
+        }
+
+        /// <summary>
+        /// Find All References shows through the object-browser library: a parsed class is a node
+        /// whose children are its members, an enum one node, a reference search lists each use
+        /// handed to it (the calls of TakeHit) at its file and line, counted from 1 in its label,
+        /// as often as it is asked, and the nav info of the uses names this library.
         /// </summary>
         [TestMethod]
         public void Library_ClassMembers_ReferenceSearch()
@@ -307,24 +323,48 @@ namespace UnrealScriptPackageTests
             var library = new UnrealScriptObjectBrowser(host.UnrealScript, navigator.CodeDomBuilder);
             IVsSimpleObjectList2 classes, members, found;
             library.GetList2((uint)_LIB_LISTTYPE.LLT_CLASSES, 0, null, out classes);
-            StringAssert.Contains(Texts(classes), "SampleGameInfo SampleHeavyPawn SamplePawn");
+            StringAssert.Contains(Texts(classes), "SampleGameInfo SampleHeavyPawn SamplePawn SampleArena ERoundResult");
+            Assert.IsFalse(Texts(classes).Contains("RR_"));
             classes.GetList2(2, (uint)_LIB_LISTTYPE.LLT_MEMBERS, 0, null, out members);
             Assert.AreEqual("Armor TakeHit", Texts(members));
 
             var uses = new ElementsNavInfo(host.UnrealScript, navigator.CodeDomBuilder, new List<BaseElement> { At("SampleGameInfo", 10, 7), At("SampleGameInfo", 11, 7), At("SampleHeavyPawn", 9, 9) });
-            library.GetList2((uint)_LIB_LISTTYPE.LLT_REFERENCES, 0, new[] { new VSOBSEARCHCRITERIA2 { szName = "TakeHit", pIVsNavInfo = uses } }, out found);
-            var places = Enumerable.Range(0, 3).Select(i =>
-            {
-                string file;
-                uint line;
-                found.GetSourceContextWithOwnership((uint)i, out file, out line);
-                return Path.GetFileName(file) + ":" + line;
-            });
-            Assert.AreEqual("SampleGameInfo.uc:9 SampleGameInfo.uc:10 SampleHeavyPawn.uc:8", string.Join(" ", places));
+            var search = new[] { new VSOBSEARCHCRITERIA2 { szName = "TakeHit", pIVsNavInfo = uses } };
+            library.GetList2((uint)_LIB_LISTTYPE.LLT_REFERENCES, 0, search, out found);
+            Assert.AreEqual("SampleGameInfo.uc:9 SampleGameInfo.uc:10 SampleHeavyPawn.uc:8", Places(found));
+            StringAssert.Contains(Texts(found), "SampleGameInfo.uc(10, 7)");
+            library.GetList2((uint)_LIB_LISTTYPE.LLT_REFERENCES, 0, search, out found);
+            Assert.AreEqual("SampleGameInfo.uc:9 SampleGameInfo.uc:10 SampleHeavyPawn.uc:8", Places(found));
             Guid navInfoLibrary, libraryGuid;
             uses.GetLibGuid(out navInfoLibrary);
             library.GetGuid(out libraryGuid);
             Assert.AreEqual(libraryGuid, navInfoLibrary);
+        }
+
+        /// <summary>
+        /// View Call Hierarchy: the library, made as the full parse makes it, claims the call
+        /// browser; rooted with the nav info CallGraph builds for the function under the caret
+        /// (PlayRound), a calls-from request lists the functions it calls at their declarations,
+        /// and a listed function's nav info roots the request at it in turn.
+        /// </summary>
+        [TestMethod]
+        public void Library_CallHierarchy_CallsFrom()
+        {
+            var library = UnrealScriptObjectBrowserFactory.Create(host.UnrealScript, navigator.CodeDomBuilder);
+            uint flags;
+            library.GetLibFlags2(out flags);
+            Assert.AreEqual((uint)_LIB_FLAGS2.LF_SUPPORTSCALLBROWSER, flags & (uint)_LIB_FLAGS2.LF_SUPPORTSCALLBROWSER);
+            Func<IVsNavInfo, IVsSimpleObjectList2> callsFrom = root =>
+            {
+                IVsSimpleObjectList2 list;
+                library.GetList2((uint)_LIB_LISTTYPE.LLT_MEMBERS, 0, new[] { new VSOBSEARCHCRITERIA2 { grfOptions = (uint)_VSOBSEARCHOPTIONS2.VSOBSO_CALLSFROM, pIVsNavInfo = root } }, out list);
+                return list;
+            };
+            var calls = callsFrom(new ElementsNavInfo(host.UnrealScript, navigator.CodeDomBuilder, new List<BaseElement> { At("SampleArena", 15, 10) }));
+            Assert.AreEqual("TakeHit ScoreRound SampleHeavyPawn.uc:6 SampleArena.uc:21", Texts(calls) + " " + Places(calls));
+            IVsNavInfo takeHit;
+            calls.GetNavInfo(0, out takeHit);
+            Assert.AreEqual("SamplePawn.uc:5", Places(callsFrom(takeHit)));
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using Microsoft.VisualStudio.Shell;
 using Microsoft.VisualStudio.Shell.Interop;
 using Microsoft.VisualStudio.TextManager.Interop;
 using MisaBex.UnrealScriptDomainObjectModel.Base;
+using MisaBex.UnrealScriptDomainObjectModel.Function;
 using MisaBex.UnrealScriptDomainObjectModel.Statements;
 using MisaBex.UnrealScriptDomainObjectModel.Types;
 using MisaBex.UnrealScriptDomainObjectModel.Unit;
@@ -50,6 +51,15 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing {
                    element is StructDeclarationStatement || element is EnumDeclarationStatement
                 ? UnrealScriptLibraryNodeType.Classes
                 : UnrealScriptLibraryNodeType.Members;
+        }
+
+        /// <summary>
+        /// The calls-from list of the function the element declares or names; null when it is
+        /// none.
+        /// </summary>
+        internal UnrealScriptLibraryNode CallsFrom() {
+            FunctionDeclaration function = element != null ? CallsFromLibraryNode.FunctionOf(codeDomBuilder, element) : null;
+            return function != null ? new CallsFromLibraryNode(service, codeDomBuilder, function) : null;
         }
 
         protected override List<UnrealScriptLibraryNode> LoadChildren() {

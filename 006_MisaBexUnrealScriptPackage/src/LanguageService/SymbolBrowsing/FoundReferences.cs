@@ -32,9 +32,9 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing {
             List<UnrealScriptLibraryNode> elements = base.LoadChildren();
 
             IVsEnumNavInfoNodes enumVsNavInfoNodes;
-            // Only the first criterion is read. If canonical enumeration does not return S_OK,
-            // just the base children are returned.
-            if(this.pobSrch[0].pIVsNavInfo.EnumCanonicalNodes(out enumVsNavInfoNodes) == VSConstants.S_OK) {
+            // Only the first criterion is read, from its first node on. If canonical enumeration
+            // does not return S_OK, just the base children are returned.
+            if(this.pobSrch[0].pIVsNavInfo.EnumCanonicalNodes(out enumVsNavInfoNodes) == VSConstants.S_OK && enumVsNavInfoNodes.Reset() == VSConstants.S_OK) {
                 uint pceltFetched;
                 IVsNavInfoNode[] rgelt = new IVsNavInfoNode[1];
                 // Fetches one node per call until the enumerator stops returning S_OK.

@@ -10,7 +10,8 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing {
         public SearchItemAdapterUnrealScriptLibraryNode(UnrealScriptLanguageService service, CodeDomBuilder codeDomBuilder, string name, string url, BaseElement element)
             : base(service, codeDomBuilder, name, url, element) {
             string lineNumberText = string.Empty;
-            // The start line and column of the name element's span go into the label.
+            // The start line and column of the name element's span go into the label, counted
+            // from 1 as the editor shows them.
             TextSpan ts = NameElement.GetTextSpan();
             Source source = service.GetSource(url);
             if(null != source) {
@@ -19,7 +20,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing {
             // The label takes the form "file(line, column) : source line", for example "a.uc(12,
             // 4) : var int X;". If the source line is unavailable or empty, the separator and text
             // are left out.
-            string lineText = Url + "(" + ts.iStartLine + ", " + ts.iStartIndex + ")" + (!String.IsNullOrEmpty(lineNumberText) ? " : " : String.Empty) +
+            string lineText = Url + "(" + (ts.iStartLine + 1) + ", " + (ts.iStartIndex + 1) + ")" + (!String.IsNullOrEmpty(lineNumberText) ? " : " : String.Empty) +
                 lineNumberText;
             // The computed label replaces the name that was passed to the base constructor.
             Rename(lineText, 0);

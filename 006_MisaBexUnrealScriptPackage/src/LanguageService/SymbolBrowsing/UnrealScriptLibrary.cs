@@ -9,7 +9,8 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing {
     /// A library for the object browser, the find-symbol results and the call browser, holding
     /// the nodes added to it under one root. A list asked for without a search criterion holds the
     /// root nodes of the types asked for; a reference search (a criterion that carries the
-    /// references as nav info) gets a FoundReferences list of them, and a search by name the root
+    /// references as nav info) gets a FoundReferences list of them, the call browser's calls-from
+    /// request the functions that the nav info's function calls, and a search by name the root
     /// nodes whose name matches.
     /// </summary>
     public class UnrealScriptLibrary : IVsSimpleLibrary2 {
@@ -57,7 +58,8 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing {
         public int GetList2(uint ListType, uint flags, VSOBSEARCHCRITERIA2[] pobSrch, out IVsSimpleObjectList2 ppIVsSimpleObjectList2) {
             if (pobSrch != null && pobSrch.Length > 0) {
                 if (pobSrch[0].pIVsNavInfo != null) {
-                    ppIVsSimpleObjectList2 = new FoundReferences(pobSrch);
+                    ppIVsSimpleObjectList2 = (pobSrch[0].grfOptions & (uint)_VSOBSEARCHOPTIONS2.VSOBSO_CALLSFROM) != 0
+                        ? CallsFromLibraryNode.ForNavInfo(pobSrch[0].pIVsNavInfo) : new FoundReferences(pobSrch);
                     return VSConstants.S_OK;
                 }
                 VSOBSEARCHCRITERIA2 criterion = pobSrch[0];

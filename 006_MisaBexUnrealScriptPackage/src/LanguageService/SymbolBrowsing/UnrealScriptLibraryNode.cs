@@ -135,6 +135,13 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing {
             return false;
         }
 
+        /// <summary>
+        /// The nav info the browser roots a view at for this node; null when it has none.
+        /// </summary>
+        protected virtual IVsNavInfo GetNavInfo() {
+            return null;
+        }
+
         private UnrealScriptLibraryNode GetChild(uint index) {
             IList<UnrealScriptLibraryNode> list = Children;
             return index < (uint)list.Count ? list[(int)index] : null;
@@ -327,8 +334,9 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing {
         }
 
         public int GetNavInfo(uint index, out IVsNavInfo ppNavInfo) {
-            ppNavInfo = null;
-            return VSConstants.E_NOTIMPL;
+            UnrealScriptLibraryNode child = GetChild(index);
+            ppNavInfo = child != null ? child.GetNavInfo() : null;
+            return ppNavInfo != null ? VSConstants.S_OK : VSConstants.E_NOTIMPL;
         }
 
         public int FillDescription2(uint index, uint grfOptions, IVsObjectBrowserDescription3 pobDesc) {

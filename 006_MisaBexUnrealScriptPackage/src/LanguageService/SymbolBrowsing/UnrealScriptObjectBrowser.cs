@@ -30,8 +30,9 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing
         {
             this.service = service;
             this.codeDomBuilder = codeDomBuilder;
-            // Capability flags are passed as a raw combined value cast to _LIB_FLAGS2.
-            this.LibraryCapabilities = (_LIB_FLAGS2)0x4061;
+            // Capability flags are passed as a raw combined value cast to _LIB_FLAGS2, with the call
+            // browser's.
+            this.LibraryCapabilities = (_LIB_FLAGS2)0x4061 | _LIB_FLAGS2.LF_SUPPORTSCALLBROWSER;
             InitialLoad();
         }
 
@@ -160,19 +161,18 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing
                                 lock (enumnames)
                                 {
                                     EnumType enumTagOnly = enumMemberTag.Parent.Parent as EnumType;
-                                    // Keyed by the entry's own name, so an entry reached through a
-                                    // member is skipped only when an enum with that same name was
-                                    // added earlier.
-                                    if (enumTagOnly != null && !enumnames.Contains(pair.Key.Name))
+                                    // Keyed by the enum's name, so an enum reached through any of
+                                    // its members, or directly, gets one node.
+                                    if (enumTagOnly != null && !enumnames.Contains(enumTagOnly.GetNamespace()))
                                     {
                                         BaseElementAdapterUnrealScriptLibraryNode node = new BaseElementAdapterUnrealScriptLibraryNode(
                                         service,
                                         this.codeDomBuilder,
-                                        pair.Key.Name,
+                                        enumTagOnly.GetNamespace(),
                                          ((enumTagOnly).FindCompileUnit()).GetFileNameFromTag(),
                                         enumTagOnly);
                                         this.AddNode(node);
-                                        enumnames.Add(pair.Key.Name);
+                                        enumnames.Add(enumTagOnly.GetNamespace());
                                     }
                                 }
                             }
