@@ -108,16 +108,19 @@ namespace UnrealScriptPackageTests
             var added = classes.Children.Last();
             StringAssert.Contains(File.ReadAllText(projectFile), @"SampleGame\Classes\SampleAddition.uc");
 
-            IVsWindowFrame frame;
-            Guid view = VSConstants.LOGVIEWID_Primary;
-            Assert.AreEqual(VSConstants.S_OK, project.OpenItem(added.ID, ref view, IntPtr.Zero, out frame));
+            Guid window = VSConstants.GUID_VsUIHierarchyWindowCmds;
+            Assert.AreEqual(VSConstants.S_OK, project.ExecCommand(added.ID, ref window, (uint)VSConstants.VsUIHierarchyWindowCmdIds.UIHWCMDID_DoubleClick, 0, IntPtr.Zero, IntPtr.Zero));
             Assert.AreEqual("class SampleAddition extends Object;", host.Site.Documents.Documents[added.Url][0]);
 
-            // Delete asks for confirmation in a WPF message box first; its command is always on.
-            var delete = new[] { new OLECMD { cmdID = (uint)VSConstants.VSStd97CmdID.Delete } };
+            // Delete asks for confirmation in a WPF message box first; its command is always on,
+            // as Remove is, which takes the file out of the project and leaves it on disk.
+            var commands = new[] { new OLECMD { cmdID = (uint)VSConstants.VSStd97CmdID.Delete }, new OLECMD { cmdID = (uint)VSConstants.VSStd97CmdID.Remove } };
             Guid group = VSConstants.GUID_VSStandardCommandSet97;
-            project.QueryStatusCommand(added.ID, ref group, 1, delete, IntPtr.Zero);
-            Assert.AreEqual((uint)(OLECMDF.OLECMDF_SUPPORTED | OLECMDF.OLECMDF_ENABLED), delete[0].cmdf);
+            project.QueryStatusCommand(added.ID, ref group, 2, commands, IntPtr.Zero);
+            Assert.AreEqual((uint)(OLECMDF.OLECMDF_SUPPORTED | OLECMDF.OLECMDF_ENABLED), commands[0].cmdf & commands[1].cmdf);
+            Assert.AreEqual(VSConstants.S_OK, project.ExecCommand(added.ID, ref group, (uint)VSConstants.VSStd97CmdID.Remove, 0, IntPtr.Zero, IntPtr.Zero));
+            Assert.IsFalse(File.ReadAllText(projectFile).Contains("SampleAddition") || classes.Children.Contains(added));
+            Assert.IsTrue(File.Exists(file));
         }
 
         [TestMethod]

@@ -31,6 +31,8 @@ namespace UnrealScriptHost
 					return BuildCommand.Run(args);
 				case "start":
 					return StartCommand.Run(args);
+				case "properties":
+					return PropertiesCommand.Run(args);
 				default:
 					Console.WriteLine("Usage: UnrealScriptHost.exe <command> [arguments] (lines and columns count from 1)");
 					Console.WriteLine("  debug [<source folder>]   a debug session of the sample game, stopping at a breakpoint");
@@ -43,6 +45,7 @@ namespace UnrealScriptHost
 					Console.WriteLine("  setup <engine folder>   lay out the engine folder with the sample project, set UDKPath");
 					Console.WriteLine("  build <project.udkproj> [Debug|Release] [build|rebuild]   build with the engine compiler");
 					Console.WriteLine("  start <project.udkproj> [Debug|Release]   start the game without debugging");
+					Console.WriteLine("  properties <project.udkproj>   the Debug property page in a window (needs a display)");
 					return 2;
 			}
 		}

@@ -1,6 +1,7 @@
 // Stand-in for HierarchyNode of the Managed Package Framework for Projects (MPFProj): a node of the
 // project tree. The IVsUIHierarchy calls, which name an item by its id, are answered by the node of
-// that id; commands reach the node's ExecCommandOnNode and QueryStatusOnNode.
+// that id; commands reach the node's ExecCommandOnNode and QueryStatusOnNode, Solution Explorer's
+// double-click and Enter its DoDefaultAction.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -221,6 +222,13 @@ namespace Microsoft.VisualStudio.Project
 			return propVal == null ? VSConstants.DISP_E_MEMBERNOTFOUND : VSConstants.S_OK;
 		}
 
+		/// <summary>
+		/// What double-click and Enter do; nothing for a node that has no action.
+		/// </summary>
+		public virtual void DoDefaultAction()
+		{
+		}
+
 		protected virtual int ExecCommandOnNode(Guid cmdGroup, uint cmd, uint nCmdexecopt, IntPtr pvaIn, IntPtr pvaOut)
 		{
 			return (int)Microsoft.VisualStudio.OLE.Interop.Constants.OLECMDERR_E_NOTSUPPORTED;
@@ -321,6 +329,14 @@ namespace Microsoft.VisualStudio.Project
 			HierarchyNode node = this.projectMgr.NodeFromItemId(itemId);
 			if (node == null)
 				return VSConstants.E_INVALIDARG;
+
+			// Solution Explorer's double-click and Enter on a node run its default action.
+			if (cmdGroup == VSConstants.GUID_VsUIHierarchyWindowCmds &&
+				(cmdId == (uint)VSConstants.VsUIHierarchyWindowCmdIds.UIHWCMDID_DoubleClick || cmdId == (uint)VSConstants.VsUIHierarchyWindowCmdIds.UIHWCMDID_EnterKey))
+			{
+				node.DoDefaultAction();
+				return VSConstants.S_OK;
+			}
 
 			return node.ExecCommandOnNode(cmdGroup, cmdId, cmdExecOpt, pvaIn, pvaOut);
 		}
@@ -429,6 +445,39 @@ namespace Microsoft.VisualStudio.Project
 		{
 			if (File.Exists(path))
 				File.Delete(path);
+		}
+
+		/// <summary>
+		/// Opens the file in the editor, as IVsProject.OpenItem does.
+		/// </summary>
+		public override void DoDefaultAction()
+		{
+			IVsWindowFrame frame;
+			Guid view = VSConstants.LOGVIEWID_Primary;
+			this.ProjectMgr.OpenItem(this.ID, ref view, IntPtr.Zero, out frame);
+		}
+
+		/// <summary>
+		/// Remove takes the file out of the project and leaves it on disk.
+		/// </summary>
+		protected override int ExecCommandOnNode(Guid cmdGroup, uint cmd, uint nCmdexecopt, IntPtr pvaIn, IntPtr pvaOut)
+		{
+			if (cmdGroup == VsMenus.guidStandardCommandSet97 && cmd == (uint)VSConstants.VSStd97CmdID.Remove)
+			{
+				this.Remove(false);
+				return VSConstants.S_OK;
+			}
+			return base.ExecCommandOnNode(cmdGroup, cmd, nCmdexecopt, pvaIn, pvaOut);
+		}
+
+		protected override int QueryStatusOnNode(Guid cmdGroup, uint cmd, IntPtr pCmdText, ref QueryStatusResult result)
+		{
+			if (cmdGroup == VsMenus.guidStandardCommandSet97 && cmd == (uint)VSConstants.VSStd97CmdID.Remove)
+			{
+				result |= QueryStatusResult.SUPPORTED | QueryStatusResult.ENABLED;
+				return VSConstants.S_OK;
+			}
+			return base.QueryStatusOnNode(cmdGroup, cmd, pCmdText, ref result);
 		}
 	}
 }

@@ -1,9 +1,13 @@
 // Stand-in for LocalizableProperties and SettingsPage of the Managed Package Framework for Projects
 // (MPFProj): a project property page. The shell hands it the nodes' properties objects
 // (SetObjects), from which it takes the project (ProjectMgr) and binds the page's properties; Apply
-// writes them back. The stand-in shows no window of its own.
+// writes them back. Activated in a window, it shows the page's browsable properties in a property
+// grid there, whose edits go through the page's setters.
 using System;
+using System.ComponentModel;
+using System.Drawing;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using Microsoft.VisualStudio.OLE.Interop;
 using Microsoft.VisualStudio.Shell.Interop;
 
@@ -22,9 +26,12 @@ namespace Microsoft.VisualStudio.Project
 		private ProjectNode project;
 		private IPropertyPageSite site;
 		private bool dirty;
+		private PropertyGrid grid;
 
+		[Browsable(false)]
 		public string Name { get; set; }
 
+		[Browsable(false)]
 		public ProjectNode ProjectMgr
 		{
 			get { return this.project; }
@@ -106,20 +113,37 @@ namespace Microsoft.VisualStudio.Project
 			pageInfo[0] = info;
 		}
 
+		/// <summary>
+		/// Shows the page's properties in a property grid inside the frame's window, at rect.
+		/// </summary>
 		public virtual void Activate(IntPtr parent, RECT[] rect, int modal)
 		{
+			this.grid = new PropertyGrid { SelectedObject = this, ToolbarVisible = false };
+			Control.FromHandle(parent).Controls.Add(this.grid);
+			this.Move(rect);
 		}
 
 		public virtual void Deactivate()
 		{
+			if (this.grid == null)
+				return;
+
+			this.grid.Parent.Controls.Remove(this.grid);
+			this.grid.Dispose();
+			this.grid = null;
 		}
 
+		/// <summary>
+		/// SW_HIDE (0) hides the page, any other command shows it.
+		/// </summary>
 		public virtual void Show(uint cmdShow)
 		{
+			this.grid.Visible = cmdShow != 0;
 		}
 
 		public virtual void Move(RECT[] rect)
 		{
+			this.grid.Bounds = Rectangle.FromLTRB(rect[0].left, rect[0].top, rect[0].right, rect[0].bottom);
 		}
 
 		public virtual void Help(string helpDir)

@@ -41,14 +41,22 @@ namespace MisaBex.UnrealScriptPackage.Project
 				// disk. The command is reported as handled even when the user cancels.
 				if (cmdId == VSConstants.VSStd97CmdID.Delete)
 				{
-					var result = MessageBox.Show(string.Format("'{0}' will be deleted permanently", this.FileName), "Delete File", MessageBoxButton.OKCancel, MessageBoxImage.Warning);
-					if (result == MessageBoxResult.OK)
+					if (this.ConfirmDelete())
 						this.Remove(true);
 					return VSConstants.S_OK;
 				}
 			}
 
 			return base.ExecCommandOnNode(cmdGroup, cmd, nCmdexecopt, pvaIn, pvaOut);
+		}
+
+		/// <summary>
+		/// The WPF confirmation of Delete, in a method of its own, so that the node's other
+		/// commands do not need WPF.
+		/// </summary>
+		private bool ConfirmDelete()
+		{
+			return MessageBox.Show(string.Format("'{0}' will be deleted permanently", this.FileName), "Delete File", MessageBoxButton.OKCancel, MessageBoxImage.Warning) == MessageBoxResult.OK;
 		}
 
 		protected override int QueryStatusOnNode(Guid cmdGroup, uint cmd, IntPtr pCmdText, ref QueryStatusResult result)
