@@ -128,7 +128,7 @@ namespace Microsoft.VisualStudio.Project
 			if (this.grid == null)
 				return;
 
-			this.grid.Parent.Controls.Remove(this.grid);
+			// Disposing the grid takes it out of the frame's window.
 			this.grid.Dispose();
 			this.grid = null;
 		}

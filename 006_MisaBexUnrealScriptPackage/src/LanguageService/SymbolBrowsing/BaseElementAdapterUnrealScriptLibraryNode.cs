@@ -21,9 +21,9 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing {
     /// node leads to the element's name in the file Url.
     /// </summary>
     public class BaseElementAdapterUnrealScriptLibraryNode : UnrealScriptLibraryNode {
-        private readonly UnrealScriptLanguageService service;
-        private readonly CodeDomBuilder codeDomBuilder;
-        private readonly BaseElement element;
+        protected readonly UnrealScriptLanguageService service;
+        protected readonly CodeDomBuilder codeDomBuilder;
+        protected readonly BaseElement element;
 
         public BaseElementAdapterUnrealScriptLibraryNode(UnrealScriptLanguageService service, CodeDomBuilder codeDomBuilder, string name, string url, BaseElement element)
             : base(name, GetNodeType(element), UnrealScriptLibraryNodeCapabilities.HasSourceContext, (CommandID)null) {

@@ -17,15 +17,8 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing {
     /// function can be expanded the same way.
     /// </summary>
     public class CallsFromLibraryNode : BaseElementAdapterUnrealScriptLibraryNode {
-        private readonly UnrealScriptLanguageService service;
-        private readonly CodeDomBuilder codeDomBuilder;
-        private readonly FunctionDeclaration function;
-
         public CallsFromLibraryNode(UnrealScriptLanguageService service, CodeDomBuilder codeDomBuilder, FunctionDeclaration function)
             : base(service, codeDomBuilder, function.ToString(), function.FindCompileUnit().GetFileNameFromTag(), function) {
-            this.service = service;
-            this.codeDomBuilder = codeDomBuilder;
-            this.function = function;
         }
 
         /// <summary>
@@ -66,7 +59,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.SymbolBrowsing {
             List<UnrealScriptLibraryNode> nodes = new List<UnrealScriptLibraryNode>();
             List<BaseElement> calls = new List<BaseElement>();
             HashSet<FunctionDeclaration> called = new HashSet<FunctionDeclaration>();
-            function.Gather(calls, x => x is MethodInvokationExpression);
+            element.Gather(calls, x => x is MethodInvokationExpression);
             foreach (MethodInvokationExpression call in calls) {
                 // The called name is the last identifier of the member access: TakeHit in
                 // Hero.TakeHit(30).
