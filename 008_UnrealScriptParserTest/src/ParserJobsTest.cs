@@ -43,6 +43,10 @@ namespace UnrealScriptParserTest
             var body = parser.MatchedBraces.Keys.Single(k => k.StartLine == 3);
             Assert.AreEqual(5, parser.MatchedBraces[body].StartLine);
             Assert.AreSame(body, parser.MatchedBraces[parser.MatchedBraces[body]]);
+
+            // `undefine's parentheses pair, and not the name with what follows it.
+            parser = Parse("class A extends Object;\n`undefine(Foo)\n", out scanner);
+            Assert.AreEqual(13, parser.MatchedBraces[parser.MatchedBraces.Keys.Single(k => k.StartColumn == 9)].StartColumn);
         }
     }
 }

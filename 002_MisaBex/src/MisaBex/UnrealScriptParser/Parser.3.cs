@@ -1223,9 +1223,8 @@ namespace MisaBex.UnrealScriptParser
                     CurrentSemanticValue = new DefinePreproc((Identifier)ValueStack[ValueStack.Depth - 1], (ILexLocationEx)CurrentLocationSpan);
                     break;
                 case 413:
-                    // The name is at -3, and -3 is also passed as the opening mark of the brace
-                    // pair. That brace pair overlaps the name's own position.
-                    CurrentSemanticValue = new UnDefinePreproc((Identifier)ValueStack[ValueStack.Depth - 3], (ILexLocationEx)CurrentLocationSpan);
+                    // The name is at -2, between the brace pair's marks at -3 and -1.
+                    CurrentSemanticValue = new UnDefinePreproc((Identifier)ValueStack[ValueStack.Depth - 2], (ILexLocationEx)CurrentLocationSpan);
                     AddBraces(LocationStack[LocationStack.Depth - 3], LocationStack[LocationStack.Depth - 1]);
                     break;
                 case 414:

@@ -469,7 +469,7 @@ preprocDirective : MACROS_IF '(' expr ')'                                       
     | MACROS_DEFINE anyIdent '(' identifiersOpt ')' MACROS_DEFINE_FREETEXT       /*410*/
     | MACROS_DEFINE anyIdent MACROS_DEFINE_FREETEXT                              /*411*/
     | MACROS_DEFINE anyIdent                                                     /*412*/
-    | undefOpen anyIdent ')' nothing                                             /*413*/
+    | MACROS_UNDEFINE '(' anyIdent ')'                                           /*413*/
     | MACROS_ELSE                                                                /*414*/
     | MACROS_ENDIF                                                               /*415*/
     | MACROS_INCLUDE MACROS_INCLUDE_FILEPATH                                     /*416*/
@@ -586,11 +586,10 @@ exprName : anyIdent                                                             
 cppType : cppBase ;
 trailingSpecOpt : constSpec ;
 metaEnd : /* empty */ ;
-/* Cases 135, 413, 444 and 461 read their item one symbol before the end: an empty symbol ends
+/* Cases 135, 444 and 461 read their item one symbol before the end: an empty symbol ends
    those rules, and the separator before the item goes with the list. */
 nothing : /* empty */ ;
 cppNsColon : cppNs ':' ;
-undefOpen : MACROS_UNDEFINE '(' ;
 dpArgsComma : dpArgs ',' ;
 fieldsComma : fields ',' ;
 cppWord : PROTECTED | PRIVATE ;
