@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO;
+using System.Threading;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using UDKDevKitVSXCore.Classes;
 
@@ -31,7 +33,6 @@ namespace UnrealScriptPackageTests
             sender.SendLine("go");
             sender.SendLine("addbreakpoint Game.Pawn 12");
             sender.SendLine("Close");
-            sender.Close();
 
             string line;
             foreach (string expected in new[] { "go", "addbreakpoint Game.Pawn 12", "<closed>" })
@@ -39,6 +40,10 @@ namespace UnrealScriptPackageTests
                 Assert.IsTrue(listener.Received.TryTake(out line, 10000), "nothing arrived for " + expected);
                 Assert.AreEqual(expected, line);
             }
+            // The listener has gone: the sender is told that a command was not delivered.
+            Thread.Sleep(500);
+            Assert.ThrowsException<IOException>(() => sender.SendLine("go"));
+            sender.Close();
         }
     }
 }

@@ -22,6 +22,7 @@ namespace UDKDevKitVSXCore.Classes
         /// </summary>
         private string channelName;
         private CancellationTokenSource cts = new CancellationTokenSource();
+        private NamedPipeServerStream pipeServer;
 
         /// <summary>
         /// Creates an instance of the IPC protocol listener that waits for data.
@@ -42,6 +43,8 @@ namespace UDKDevKitVSXCore.Classes
         public void StopListening()
         {
             cts.Cancel();
+            // Closing the pipe ends a wait for a sender that never came, and frees the channel.
+            pipeServer?.Close();
         }
 
         private void StartTask()
@@ -59,10 +62,10 @@ namespace UDKDevKitVSXCore.Classes
             Dbg("Started");
             // With one allowed instance, a second listener on the same channel name fails here
             // inside the task, which the constructor never sees.
-            NamedPipeServerStream pipeServer = new NamedPipeServerStream(channelName, PipeDirection.In, 1);
+            pipeServer = new NamedPipeServerStream(channelName, PipeDirection.In, 1);
             Dbg("WaitForConnection");
-            // Blocks the background task until a sender connects, and StopListening cannot
-            // interrupt it.
+            // Blocks the background task until a sender connects or StopListening closes the
+            // pipe.
             pipeServer.WaitForConnection();
             Dbg("Has connection.");
 

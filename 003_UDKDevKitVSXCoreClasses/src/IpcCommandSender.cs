@@ -82,7 +82,7 @@ namespace UDKDevKitVSXCore.Classes
             if (pipeClient != null)
             {
                 // The pipe field is not cleared, so a Send after Close reuses the closed stream
-                // and fails inside the catch.
+                // and fails inside the catch, which passes it over.
                 pipeClient.Close();
             }
         }
@@ -116,6 +116,12 @@ namespace UDKDevKitVSXCore.Classes
             catch (Exception e)
             {
                 Dbg(e.Message);
+                // A send after Close is passed over; any other failure reaches the caller, which
+                // would otherwise take the command as delivered.
+                if (!(e is ObjectDisposedException))
+                {
+                    throw;
+                }
             }
         }
 
