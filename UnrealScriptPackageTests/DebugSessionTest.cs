@@ -36,7 +36,7 @@ namespace UnrealScriptPackageTests
         {
             IEnumDebugFrameInfo2 frames;
             uint count, fetched = 0;
-            thread.EnumFrameInfo(enum_FRAMEINFO_FLAGS.FIF_FUNCNAME | enum_FRAMEINFO_FLAGS.FIF_FUNCNAME_MODULE | enum_FRAMEINFO_FLAGS.FIF_FUNCNAME_LINES | enum_FRAMEINFO_FLAGS.FIF_FRAME, 10, out frames);
+            thread.EnumFrameInfo(enum_FRAMEINFO_FLAGS.FIF_FUNCNAME | enum_FRAMEINFO_FLAGS.FIF_FUNCNAME_LINES | enum_FRAMEINFO_FLAGS.FIF_FRAME, 10, out frames);
             frames.GetCount(out count);
             var info = new FRAMEINFO[count];
             frames.Next(count, info, ref fetched);

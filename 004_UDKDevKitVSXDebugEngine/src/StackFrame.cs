@@ -131,16 +131,9 @@ namespace UDKDevKitVSXDebugEngine
                 // as valid, so the caller receives an empty name rather than a missing field.
                 if (this.hasSource)
                 {
-                    // set up frame name
-                    frameInfo.m_bstrFuncName = string.Empty;
-
-                    // if module are requested
-                    if ((dwFieldSpec & enum_FRAMEINFO_FLAGS.FIF_FUNCNAME_MODULE) != 0)
-                    {
-                        // The frame name is added only when the module part is also requested;
-                        // with FIF_FUNCNAME alone the result is an empty string.
-                        frameInfo.m_bstrFuncName = this.Name;
-                    }
+                    // set up frame name; the game's call stack names already hold the package
+                    // and class, the module part FIF_FUNCNAME_MODULE asks for
+                    frameInfo.m_bstrFuncName = this.Name;
 
                     // if line are requested
                     if ((dwFieldSpec & enum_FRAMEINFO_FLAGS.FIF_FUNCNAME_LINES) != 0 && this.current)
