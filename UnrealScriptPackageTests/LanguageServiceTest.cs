@@ -398,6 +398,12 @@ namespace UnrealScriptPackageTests
             Assert.AreEqual("10:1", span[0].iStartLine + ":" + span[0].iStartIndex);
             IVsEnumBSTR autos;
             Assert.AreEqual(VSConstants.E_NOTIMPL, host.UnrealScript.GetProximityExpressions(buffer, 10, 1, 1, out autos));
+            // A class of a header alone has no code body, and no globals.
+            var scanner = new Scanner();
+            scanner.SetSource("class A extends Object;", 0);
+            var parser = new Parser(scanner);
+            parser.Parse();
+            Assert.AreEqual(0, parser.Root.GetAllGlobalVariables().Count);
         }
     }
 }

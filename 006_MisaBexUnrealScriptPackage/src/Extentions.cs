@@ -211,7 +211,8 @@ namespace MisaBex.UnrealScriptPackage
                     break;
                 }
 
-                containingClass = containingClass.Parent;
+                // A compile unit without a code body leaves nothing to walk up from.
+                containingClass = containingClass?.Parent;
             } while (containingClass != null);
             return result;
         }

@@ -81,9 +81,10 @@ namespace MisaBex.UnrealScriptPackage.Environment
 
         /// <summary>
         /// The machine-wide install path. When it is missing, an error box is shown before
-        /// returning empty, so callers must not show a second message for that case.
+        /// returning empty, so callers must not show a second message for that case; a caller
+        /// with a message of its own passes false.
         /// </summary>
-        public static string GetExeFolder()
+        public static string GetExeFolder(bool reportMissing = true)
         {
             var key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Example Vendor");
             if (key != null)
@@ -95,7 +96,8 @@ namespace MisaBex.UnrealScriptPackage.Environment
                     return obj.ToString();
                 }
             }
-            ShowPathNotFound();
+            if (reportMissing)
+                ShowPathNotFound();
             return String.Empty;
         }
 
@@ -123,7 +125,7 @@ namespace MisaBex.UnrealScriptPackage.Environment
             if (!string.IsNullOrEmpty(folder))
                 return (folder);
 
-            var folderFromRegister = GetExeFolder();
+            var folderFromRegister = GetExeFolder(false);
 
             if (!string.IsNullOrEmpty(folderFromRegister))
             {

@@ -73,8 +73,9 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
         public int ReleaseOutline(IntPtr hwnd, IOleCommandTarget pCmdTarget)
         {
             // Dropping the reference makes PopulateStructure a no-op until the outline is
-            // requested again.
+            // requested again; the host GetOutline made for the window goes with it.
             documentOutlineWindow = null;
+            System.Windows.Forms.Control.FromHandle(hwnd)?.Dispose();
             return VSConstants.S_OK;
         }
 

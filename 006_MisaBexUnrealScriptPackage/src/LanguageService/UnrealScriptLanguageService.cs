@@ -362,11 +362,10 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
 
         private static string GetFilePathFromResource(string text)
         {
-            // The resource text is written to a uniquely named .uc file in the temp folder so that
-            // it can go through the same path-based Parse as project files. Each full parse writes
-            // a new file.
-            var fileOutput = Path.Combine(Path.GetTempPath(),
-                Path.GetFileNameWithoutExtension(Path.GetTempFileName()) + ".uc");
+            // The resource text is written to a .uc file in the temp folder so that it can go
+            // through the same path-based Parse as project files. Each full parse writes the same
+            // file again, so its entry in the model is replaced and no files pile up.
+            var fileOutput = Path.Combine(Path.GetTempPath(), "ArrayBody.uc");
             var sw = new StreamWriter(fileOutput, false, Encoding.ASCII);
             sw.Write(text);
             sw.Close();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using System.Threading.Tasks;
 
 using Microsoft.VisualStudio;
 using Microsoft.VisualStudio.Shell.Interop;
@@ -236,14 +235,10 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
 
                     if (TextView.GetCaretPos(out line, out col) == VSConstants.S_OK)
                     {
-                        // The reference search scans files and can be slow, so it runs on a worker
-                        // task, and the UI thread returns at once. line and col are captured by
-                        // value before the task starts.
-                        Action action = () => Find(codeDomBuilder, service.GetSource(TextView), line, col);
-
-                        Task task = new Task(action);
-
-                        task.Start();
+                        // The search runs on the UI thread: it reads the editor's source and
+                        // reports through the status bar and the search service, which belong
+                        // to that thread.
+                        Find(codeDomBuilder, service.GetSource(TextView), line, col);
                     }
 
                     return true;
@@ -359,10 +354,9 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
             }
             else
             {
-                // This branch checks the non-VSStd2K id against the VSStd2K disable list.
                 if (EnabledVSStd97MenuItems(nCmdId))
                     return EnableMenuItemStatus();
-                else if (DisabledVSStd2KMenuItems(nCmdId))
+                else if (DisabledVSStd97MenuItems(nCmdId))
                     return DisableMenuItemStatus();
             }
 
@@ -426,8 +420,6 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
                 statusBar.SetText("Load References...");
             }
 
-            // This runs on the worker task started by HandlePreExec. The status bar and the search
-            // service are called from that thread.
             LoadSearchResult(baseElement, references);
         }
         private void LoadSearchResult(BaseElement sourceElement, List<BaseElement> references)

@@ -252,13 +252,15 @@ namespace MisaBex.UnrealScriptPackage.ProjectFactory
 		/// </summary>
 		private string GetLocalValue(string propertyName, bool resetCache, string @default)
 		{
-			var key = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32);
-			var settingsKey = key.OpenSubKey(@"Software\Mr O. Duzhar", true);
-			if (settingsKey != null)
+			using (var key = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32))
+			using (var settingsKey = key.OpenSubKey(@"Software\Mr O. Duzhar", true))
 			{
-				var value = settingsKey.GetValue(propertyName);
-				if (value != null)
-					return value.ToString();
+				if (settingsKey != null)
+				{
+					var value = settingsKey.GetValue(propertyName);
+					if (value != null)
+						return value.ToString();
+				}
 			}
 			return @default;
 		}
@@ -269,10 +271,12 @@ namespace MisaBex.UnrealScriptPackage.ProjectFactory
 		/// </summary>
 		private void SetLocalValue(string propertyName, string propertyValue)
 		{
-			var key = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32);
-			var settingsKey = key.OpenSubKey(@"Software\Mr O. Duzhar", true);
-			if (settingsKey != null)
-				settingsKey.SetValue(propertyName, propertyValue ?? string.Empty);
+			using (var key = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32))
+			using (var settingsKey = key.OpenSubKey(@"Software\Mr O. Duzhar", true))
+			{
+				if (settingsKey != null)
+					settingsKey.SetValue(propertyName, propertyValue ?? string.Empty);
+			}
 		}
 	}
 }

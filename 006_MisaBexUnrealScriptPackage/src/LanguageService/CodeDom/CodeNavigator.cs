@@ -76,7 +76,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.CodeDom
                 var info = locationInfo + " " + name;
                 if (string.IsNullOrEmpty(name)) continue;
                 if (!name.StartsWith(filter, StringComparison.InvariantCultureIgnoreCase)) continue;
-                declarations.AddDeclaration(new CodeMemberDeclaration(name, info, UnrealScriptTypeAndMemberDropdownBars.GetIconIndex(element)));
+                declarations.AddDeclaration(new CodeMemberDeclaration(name, info, UnrealScriptTypeAndMemberDropdownBars.GetIconIndex(item.Value)));
             }
         }
 
@@ -1421,7 +1421,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.CodeDom
 
             BaseElement foundElement;
             var compileUnit = GetElementAndCompileUnit(ctx, true, out foundElement);
-            if (foundElement == null && compileUnit == null)
+            if (foundElement == null || compileUnit == null)
             {
                 span = new TextSpan();
                 return null;

@@ -147,15 +147,16 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.Ini
 
 				ErrorHandler.ThrowOnFailure(source.GetTextLines().GetLengthOfLine(line, out len));
 
-				// -1 means scan the whole line from its end. Otherwise idx is clamped to the line
-				// length.
+				// -1 means scan the whole line from its last column. Otherwise idx is clamped to the
+				// line length.
 				if (idx == -1)
-					idx = len;
+					idx = len - 1;
 				else
 					idx = Math.Min(idx, len);
 
 				if (len == 0)
 				{
+					idx = -1;
 					line--;
 					continue;
 				}

@@ -107,7 +107,8 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.Ini
                     return isToken;
                 }
 
-                if (ch == '=')
+                // Inside a quote or a section name '=' is part of the text.
+                if (ch == '=' && state != (int)ParseState.InQuote && state != (int)ParseState.InSectionName)
                 {
                     tokenInfo.Token = (int)ch;
                     tokenInfo.Type = TokenType.Operator;

@@ -530,16 +530,15 @@ namespace MisaBex.UnrealScriptPackage.LanguageService.TypeAndMemberDropDownBars
 				DropDownMember member = (DropDownMember)dropDownMembers[i];
 
 				// Only line numbers are compared, so the first sorted member whose span covers the
-				// caret line wins, even when members share that line. If the covering member is
-				// already selected, the loop goes on and may pick a later one.
+				// caret line wins, even when members share that line.
 				if (member.Span.iStartLine <= line && member.Span.iEndLine >= line)
 				{
 					if (selectedMember != i)
 					{
 						selectedMember = i;
 						result = true;
-						break;
 					}
+					break;
 				}
 			}
 

@@ -93,30 +93,32 @@ namespace MisaBex.UnrealScriptPackage.Project.Helpers
 		{
 			try
 			{
-				var key = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32);
-				var settingsKey = key.OpenSubKey(@"Software\Mr O. Duzhar", true);
-				if (settingsKey != null)
+				using (var key = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32))
+				using (var settingsKey = key.OpenSubKey(@"Software\Mr O. Duzhar", true))
 				{
-					var lastConfig = string.Empty;
-					var lastTarget = string.Empty;
-					var value = settingsKey.GetValue("LastCompileConfig");
-					if (value != null)
-						lastConfig = value.ToString();
-					value = settingsKey.GetValue("LastCompileTarget");
-					if (value != null)
-						lastTarget = value.ToString();
-					if (config != lastConfig)
-						target = "ReBuild";
-				}
-				else
-				{
-					System.Windows.Forms.MessageBox.Show("Your installation is broken or you do not permission to your local registry. It is recommended to reinstall your Unreal Script IDE.",
-						"Unreal Script IDE: Compilation...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-					return;
-				}
+					if (settingsKey != null)
+					{
+						var lastConfig = string.Empty;
+						var lastTarget = string.Empty;
+						var value = settingsKey.GetValue("LastCompileConfig");
+						if (value != null)
+							lastConfig = value.ToString();
+						value = settingsKey.GetValue("LastCompileTarget");
+						if (value != null)
+							lastTarget = value.ToString();
+						if (config != lastConfig)
+							target = "ReBuild";
+					}
+					else
+					{
+						System.Windows.Forms.MessageBox.Show("Your installation is broken or you do not permission to your local registry. It is recommended to reinstall your Unreal Script IDE.",
+							"Unreal Script IDE: Compilation...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+						return;
+					}
 
-				settingsKey.SetValue("LastCompileConfig", config ?? string.Empty);
-				settingsKey.SetValue("LastCompileTarget", target ?? string.Empty);
+					settingsKey.SetValue("LastCompileConfig", config ?? string.Empty);
+					settingsKey.SetValue("LastCompileTarget", target ?? string.Empty);
+				}
 			}
 			catch (Exception)
 			{

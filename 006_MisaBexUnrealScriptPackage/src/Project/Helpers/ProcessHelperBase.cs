@@ -10,6 +10,7 @@ namespace MisaBex.UnrealScriptPackage.Project.Helpers
 		private Process exeProcess = new Process();
 		private bool exited;
 		private bool outputStopped;
+		private readonly object clearing = new object();
 
 		protected virtual string Arguments { get { return string.Empty; } }
 
@@ -69,20 +70,26 @@ namespace MisaBex.UnrealScriptPackage.Project.Helpers
 
 		protected virtual void OnStartException(Exception ex)
 		{
-			Clear();
+			// A process that did not start raises neither event.
+			ClearExe();
+			ClearOutput();
 		}
 
 		/// <summary>
 		/// Resources are released only after both the exit event and the end-of-output event have
-		/// arrived, because either can come last.
+		/// arrived, because either can come last; they come on different threads, and the
+		/// resources are released once.
 		/// </summary>
 		private void Clear()
 		{
-			if (exited && outputStopped)
+			lock (clearing)
 			{
-				ClearExe();
-				ClearOutput();
-				ClearExeProcess();
+				if (exited && outputStopped && exeProcess != null)
+				{
+					ClearExe();
+					ClearOutput();
+					ClearExeProcess();
+				}
 			}
 		}
 
