@@ -194,7 +194,7 @@ namespace MisaBex.UnrealScriptPackage
         }
 
         [Shadowing("Initialize@0")]
-        public override void Initialize()
+        public virtual void Initialize()
         {
             Type[] paramTypes = new Type[0];
             object[] paramValues = new object[0];
@@ -202,7 +202,7 @@ namespace MisaBex.UnrealScriptPackage
         }
         
         [Shadowing("Dispose@1")]
-        public override void Dispose(bool disposing)
+        public virtual void Dispose(bool disposing)
         {
             Type[] paramTypes = new Type[1];
             object[] paramValues = new object[1];
@@ -220,7 +220,7 @@ namespace MisaBex.UnrealScriptPackage
         }
         
         [Shadowing("ProductUserContext")]
-        public override string ProductUserContext
+        public virtual string ProductUserContext
         {
             // Property getters are reached through their compiler-generated get_ accessor method
             // name.

@@ -73,11 +73,13 @@ namespace MisaBex.UnrealScriptPackage.Environment
             return ((string)(m_privateType.InvokeStatic("GetCurrentUserValue", paramTypes, paramValues)));
         }
         
-        [Shadowing("GetExeFolder@0")]
-        public static string GetExeFolder()
+        [Shadowing("GetExeFolder@1")]
+        public static string GetExeFolder(bool reportMissing = true)
         {
-            Type[] paramTypes = new Type[0];
-            object[] paramValues = new object[0];
+            Type[] paramTypes = new Type[1];
+            object[] paramValues = new object[1];
+            paramTypes[0] = typeof(bool);
+            paramValues[0] = reportMissing;
             return ((string)(m_privateType.InvokeStatic("GetExeFolder", paramTypes, paramValues)));
         }
         

@@ -42,7 +42,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
     }
 
         [Shadowing("Name")]
-        public override string Name
+        public virtual string Name
         {
             [Shadowing("get_Name@0")]
             get
@@ -54,7 +54,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
         }
 
         [Shadowing("GetFormatFilterList@0")]
-        public override string GetFormatFilterList()
+        public virtual string GetFormatFilterList()
         {
             var t = new Type[0];
             var p = new object[0];
@@ -62,7 +62,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
         }
 
         [Shadowing("GetLanguagePreferences@0")]
-        public override LanguagePreferences GetLanguagePreferences()
+        public virtual LanguagePreferences GetLanguagePreferences()
         {
             var t = new Type[0];
             var p = new object[0];
@@ -70,7 +70,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
         }
 
         [Shadowing("GetScanner@1")]
-        public override IScanner GetScanner(Microsoft.VisualStudio.TextManager.Interop.IVsTextLines buffer)
+        public virtual IScanner GetScanner(Microsoft.VisualStudio.TextManager.Interop.IVsTextLines buffer)
         {
             // The parameter types are listed explicitly so reflection picks this exact overload
             // rather than guessing from the argument values, which may be null.
@@ -80,7 +80,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
         }
 
         [Shadowing("ParseSource@1")]
-        public override AuthoringScope ParseSource(ParseRequest req)
+        public virtual AuthoringScope ParseSource(ParseRequest req)
         {
             var t = new Type[]{typeof(ParseRequest)};
             var p = new object[]{req};
@@ -88,7 +88,7 @@ namespace MisaBex.UnrealScriptPackage.LanguageService
         }
 
         [Shadowing("ValidateBreakpointLocation@4")]
-        public override int ValidateBreakpointLocation(Microsoft.VisualStudio.TextManager.Interop.IVsTextBuffer buffer, int line, int col, Microsoft.VisualStudio.TextManager.Interop.TextSpan[] pCodeSpan)
+        public virtual int ValidateBreakpointLocation(Microsoft.VisualStudio.TextManager.Interop.IVsTextBuffer buffer, int line, int col, Microsoft.VisualStudio.TextManager.Interop.TextSpan[] pCodeSpan)
         {
             // The types must match the real signature in order and count; a mismatch surfaces only
             // as a missing method exception during the test.

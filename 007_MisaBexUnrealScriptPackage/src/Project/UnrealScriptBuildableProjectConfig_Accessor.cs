@@ -41,7 +41,7 @@ namespace MisaBex.UnrealScriptPackage.Project
     }
 
         [Shadowing("StartBuild@2")]
-        public override int StartBuild(IVsOutputWindowPane pane, uint options)
+        public virtual int StartBuild(IVsOutputWindowPane pane, uint options)
         {
             var t = new Type[]{typeof(IVsOutputWindowPane), typeof(uint)};
         	var p = new object[]{pane, options};

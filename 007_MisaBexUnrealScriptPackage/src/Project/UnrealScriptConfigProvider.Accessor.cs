@@ -45,7 +45,7 @@ namespace MisaBex.UnrealScriptPackage.Project
         }
         
         [Shadowing("GetPlatformNames@3")]
-        public override int GetPlatformNames(uint celt, string[] names, uint[] actual)
+        public virtual int GetPlatformNames(uint celt, string[] names, uint[] actual)
         {
             Type[] paramTypes = new Type[3];
             object[] paramValues = new object[3];
@@ -59,7 +59,7 @@ namespace MisaBex.UnrealScriptPackage.Project
         }
         
         [Shadowing("GetSupportedPlatformNames@3")]
-        public override int GetSupportedPlatformNames(uint celt, string[] names, uint[] actual)
+        public virtual int GetSupportedPlatformNames(uint celt, string[] names, uint[] actual)
         {
             Type[] paramTypes = new Type[3];
             object[] paramValues = new object[3];
@@ -73,7 +73,7 @@ namespace MisaBex.UnrealScriptPackage.Project
         }
         
         [Shadowing("GetCfgs@4")]
-        public override int GetCfgs(uint celt, IVsCfg[] a, uint[] actual, uint[] flags)
+        public virtual int GetCfgs(uint celt, IVsCfg[] a, uint[] actual, uint[] flags)
         {
             Type[] paramTypes = new Type[4];
             object[] paramValues = new object[4];
@@ -89,7 +89,7 @@ namespace MisaBex.UnrealScriptPackage.Project
         }
         
         [Shadowing("GetCfgNames@3")]
-        public override int GetCfgNames(uint celt, string[] names, uint[] actual)
+        public virtual int GetCfgNames(uint celt, string[] names, uint[] actual)
         {
             Type[] paramTypes = new Type[3];
             object[] paramValues = new object[3];
@@ -103,7 +103,7 @@ namespace MisaBex.UnrealScriptPackage.Project
         }
         
         [Shadowing("CreateProjectConfiguration@1")]
-        public override ProjectConfig CreateProjectConfiguration(string configName)
+        public virtual ProjectConfig CreateProjectConfiguration(string configName)
         {
             Type[] paramTypes = new Type[1];
             object[] paramValues = new object[1];

@@ -41,7 +41,7 @@ namespace MisaBex.UnrealScriptPackage.Project
     }
 
         [Shadowing("get_BuildableProjectCfg@1")]
-        public override int get_BuildableProjectCfg(out IVsBuildableProjectCfg pb)
+        public virtual int get_BuildableProjectCfg(out IVsBuildableProjectCfg pb)
         {
         	// The out parameter must be declared as a by-reference type, otherwise reflection will
         	// not find the method.
@@ -57,7 +57,7 @@ namespace MisaBex.UnrealScriptPackage.Project
         }
 
         [Shadowing("GetConfigurationProperty@2")]
-        public override string GetConfigurationProperty(string propertyName, bool resetCache)
+        public virtual string GetConfigurationProperty(string propertyName, bool resetCache)
         {
         	var t = new Type[]{typeof(string), typeof(bool)};
         	var p = new object[]{propertyName, resetCache};
@@ -65,7 +65,7 @@ namespace MisaBex.UnrealScriptPackage.Project
         }
 
         [Shadowing("DebugLaunch@1")]
-        public override int DebugLaunch(uint grfLaunch)
+        public virtual int DebugLaunch(uint grfLaunch)
         {
             var t = new Type[]{typeof(uint)};
         	// The flags are boxed as uint; boxing them as another integer type would not match the

@@ -52,7 +52,7 @@ namespace MisaBex.UnrealScriptPackage.ProjectFactory
         }
         
         [Shadowing("CreateProject@0")]
-        public override ProjectNode CreateProject()
+        public virtual ProjectNode CreateProject()
         {
             Type[] paramTypes = new Type[0];
             object[] paramValues = new object[0];
