@@ -263,7 +263,7 @@ namespace UnrealScriptParserTest
 
                 foreach (var functionDeclarationStatement in functionDeclaration.FunctionDeclaration.Statements.Items)
                 {
-                    if (codeStatement is ExpressionStatement)
+                    if (functionDeclarationStatement is ExpressionStatement)
                     {
                         var expressionStatement = functionDeclarationStatement as ExpressionStatement;
                         Assert.IsNotNull(expressionStatement);

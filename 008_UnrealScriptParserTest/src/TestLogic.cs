@@ -81,13 +81,16 @@ namespace UnrealScriptParserTest
         }
         public Parser GetParserAndParseFromFilePath(string code)
         {
-            // Unlike GetParserAndParse, scanner errors are not turned into an exception here, and
-            // the file stream is left open after parsing.
-            Scanner scanner = new Scanner(new FileStream(code, FileMode.Open, FileAccess.Read));
-            Parser parser = new Parser(scanner);
-            parser.Parse();
+            // Unlike GetParserAndParse, scanner errors are not turned into an exception here. The
+            // file is closed once it is parsed.
+            using (var file = new FileStream(code, FileMode.Open, FileAccess.Read))
+            {
+                Scanner scanner = new Scanner(file);
+                Parser parser = new Parser(scanner);
+                parser.Parse();
 
-            return parser;
+                return parser;
+            }
         }
 
         public MisaBex.UnrealScriptDomainObjectModel.Variable.VariableDeclaration GetTestedVariableDecl(BaseElement varDeclItem)
