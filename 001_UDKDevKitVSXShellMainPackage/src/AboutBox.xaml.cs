@@ -124,16 +124,18 @@ namespace UDKDevKitVSXShell.MainPackage
                         Microsoft.Win32.RegistryView.Registry32
                     );
                 
-                // A missing key or value falls through to the assembly version; the keys opened
-                // here are never disposed.
-                Microsoft.Win32.RegistryKey productKey = rk.OpenSubKey("Software\\Sample Vendor", false);
-                if (productKey != null)
+                // A missing key or value falls through to the assembly version.
+                using (rk)
+                using (Microsoft.Win32.RegistryKey productKey = rk.OpenSubKey("Software\\Sample Vendor", false))
                 {
-                    object regVersion = productKey.GetValue("Version");
-                    if (regVersion != null)
+                    if (productKey != null)
                     {
-                        version = regVersion.ToString();
-                        return version;
+                        object regVersion = productKey.GetValue("Version");
+                        if (regVersion != null)
+                        {
+                            version = regVersion.ToString();
+                            return version;
+                        }
                     }
                 }
                 
